@@ -1,0 +1,11 @@
+namespace CustEx.WSMileage {
+    
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "4.0.30319.1")]
+    public delegate void UpdateCustMileageBulkCompletedEventHandler(object sender, UpdateCustMileageBulkCompletedEventArgs e);
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "4.0.30319.1")]
+    public delegate void UpdateMileageWithdrawCompletedEventHandler(object sender, UpdateMileageWithdrawCompletedEventArgs e);
+}

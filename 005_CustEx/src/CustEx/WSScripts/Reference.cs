@@ -1,0 +1,7 @@
+namespace CustEx.WSScripts {
+    
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "4.0.30319.1")]
+    public delegate void UpdateCustScriptRegsCompletedEventHandler(object sender, UpdateCustScriptRegsCompletedEventArgs e);
+}

@@ -1,0 +1,10 @@
+namespace SG_API.WebReference {
+    using System.Xml.Serialization;
+    using System.Web.Services.Protocols;
+    using System.Web.Services;
+    
+    
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("wsdl", "2.0.50727.42")]
+    public delegate void UploadFileCompletedEventHandler(object sender, UploadFileCompletedEventArgs e);
+}
