@@ -1,0 +1,15 @@
+#!/bin/bash
+# Builds everything (the Win32 shim and the solution) and runs all tests under Xvfb with the stand-ins.
+set -eo pipefail
+cd "$(dirname "$0")"
+make -s -C stubs/win32
+dotnet build Client.sln -nologo -v q
+export LD_LIBRARY_PATH="$PWD/stubs/win32${LD_LIBRARY_PATH:+:$LD_LIBRARY_PATH}" MONO_IOMAP=all
+runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
+mkdir -p test-results
+status=0
+xvfb-run -a mono "$runner" $(ls tests/*/bin/Debug/*.Tests.dll) -noshadow -parallel none -xml test-results/results.xml \
+  | tee test-results/output.txt || status=$?
+awk -F'[:,] *' '/Total:/ { for (i = 1; i < NF; i++) { if ($i == "Total") t += $(i+1); if ($i == "Failed" || $i == "Errors") f += $(i+1) } }
+  END { printf "tests: %d passed, %d failed\n", t - f, f }' test-results/output.txt
+exit $status

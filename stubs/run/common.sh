@@ -1,0 +1,29 @@
+# Sourced by the start scripts in this folder: builds what is missing, sets up the Win32 shim and the
+# settings, starts the back-end stand-in unless it already runs, and runs a program with Mono under Xvfb
+# when there is no display.
+ROOT="$(cd "$(dirname "${BASH_SOURCE[0]}")/../.." && pwd)"
+export LD_LIBRARY_PATH="$ROOT/stubs/win32${LD_LIBRARY_PATH:+:$LD_LIBRARY_PATH}"
+export MONO_IOMAP=all
+BACKEND_PORT="${BACKEND_PORT:-8090}"
+
+ensure_built() {
+  make -s -C "$ROOT/stubs/win32"
+  [ -f "$1" ] || dotnet build "$ROOT/Client.sln" -nologo -v q
+}
+
+port_open() { (exec 3<>"/dev/tcp/127.0.0.1/$1") 2>/dev/null; }
+
+start_backend() {
+  ensure_built "$ROOT/stubs/backend/bin/Debug/Backend.exe"
+  if ! port_open "$BACKEND_PORT"; then
+    nohup mono "$ROOT/stubs/backend/bin/Debug/Backend.exe" "$BACKEND_PORT" > "${TMPDIR:-/tmp}/backend.log" 2>&1 &
+    for _ in $(seq 50); do port_open "$BACKEND_PORT" && break; sleep 0.2; done
+  fi
+}
+
+# run_gui EXE [ARGS...]: runs the program from its own folder, so that it finds its ini files there.
+run_gui() {
+  local exe="$1"; shift
+  cd "$(dirname "$exe")"
+  if [ -n "$DISPLAY" ]; then mono "$exe" "$@"; else xvfb-run -a mono "$exe" "$@"; fi
+}

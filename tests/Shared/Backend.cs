@@ -1,0 +1,54 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
+
+namespace Tests
+{
+    // Starts the stand-in back end (stubs/backend) on a free loopback port with fresh data from its seed,
+    // and points Client.MngComn at it. Use as an xunit collection or class fixture.
+    public class Backend : IDisposable
+    {
+        public readonly string Url;
+        readonly Process process;
+        readonly string dataFile = Path.Combine(Path.GetTempPath(), "backend-" + Guid.NewGuid().ToString("N") + ".xml");
+
+        public static string Root
+        {
+            get
+            {
+                string d = AppDomain.CurrentDomain.BaseDirectory;
+                while (!File.Exists(Path.Combine(d, "Client.sln"))) d = Path.GetDirectoryName(d.TrimEnd('/'));
+                return d;
+            }
+        }
+
+        public Backend()
+        {
+            TcpListener l = new TcpListener(IPAddress.Loopback, 0);
+            l.Start();
+            int port = ((IPEndPoint)l.LocalEndpoint).Port;
+            l.Stop();
+            Url = "http://127.0.0.1:" + port;
+            string exe = Path.Combine(Root, "stubs", "backend", "bin", "Debug", "Backend.exe");
+            process = Process.Start(new ProcessStartInfo("mono", "\"" + exe + "\" " + port + " \"" + dataFile + "\"")
+            { UseShellExecute = false, RedirectStandardOutput = true });
+            process.OutputDataReceived += (s, e) => { };
+            process.BeginOutputReadLine();
+            for (int i = 0; i < 100; i++)
+            {
+                try { using (new TcpClient("127.0.0.1", port)) break; }
+                catch (SocketException) { Thread.Sleep(100); }
+            }
+            Client.MngComn.MngComn.mServerAddress = Url;
+        }
+
+        public void Dispose()
+        {
+            try { process.Kill(); } catch (InvalidOperationException) { }
+            File.Delete(dataFile);
+        }
+    }
+}
