@@ -10,6 +10,6 @@ mkdir -p test-results
 status=0
 xvfb-run -a mono "$runner" $(ls tests/*/bin/Debug/*.Tests.dll) -noshadow -parallel none -xml test-results/results.xml \
   | tee test-results/output.txt || status=$?
-awk -F'[:,] *' '/Total:/ { for (i = 1; i < NF; i++) { if ($i == "Total") t += $(i+1); if ($i == "Failed" || $i == "Errors") f += $(i+1) } }
+awk '/Total: [0-9]+/ { for (i = 1; i < NF; i++) { if ($i == "Total:") t += $(i+1); if ($i == "Failed:" || $i == "Errors:") f += $(i+1) } }
   END { printf "tests: %d passed, %d failed\n", t - f, f }' test-results/output.txt
 exit $status

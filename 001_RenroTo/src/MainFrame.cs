@@ -27,8 +27,8 @@ namespace RenroTo
 		public bool isFirstConncet;
 		public bool isProgramExit;
 
-		public string m_UserId;
-		public string m_UserPw;
+		public string m_UserId = "";
+		public string m_UserPw = "";
 		public string m_UserName;
 		public string m_MessageCount;
 
@@ -160,8 +160,8 @@ namespace RenroTo
 			InitializeComponent();
 
 			// Expects "-u<id>" as the first argument and "-p<password>" as the second. Replace
-			// strips the prefix wherever it appears. With no arguments both fields stay null.
-			if(arg.Length > 0)
+			// strips the prefix wherever it appears. Without both arguments both fields stay empty.
+			if(arg.Length > 1)
 			{
 				m_UserId = arg[0].Replace("-u","");
 				m_UserPw = arg[1].Replace("-p","");
@@ -625,6 +625,10 @@ namespace RenroTo
 
 		private void MainFrame_Load(object sender, System.EventArgs e)
 		{
+			// Load comes again when the window is made anew (as Mono does when ShowInTaskbar
+			// changes); the program is set up once.
+			if(m_XSocket != null) { return; }
+
 			// conntection retry check
 			m_nRetryCount = 0;
 
@@ -653,12 +657,6 @@ namespace RenroTo
 			m_XSocket.RES_ConnectError					+= new WorkerEventHandler(OnRecvConnectError);
 	
 			tvUserList.SetInit(this);
-
-			toolStripStatusLabel.Text = "연결중";
-			m_XSocket.Initialized(this);
-
-			// Fires every 120000 ms, which is two minutes, to send a keep-alive check.
-			timerCheck.Start();
 
 			m_currentDirectory = System.AppDomain.CurrentDomain.BaseDirectory;
 
@@ -693,6 +691,14 @@ namespace RenroTo
 			{
 				Location = new Point(m_MainPosX, m_MainPosY);
 			}
+
+			// Connects last, so that the settings are loaded and the popup exists before the first
+			// packet or the reconnect question.
+			toolStripStatusLabel1.Text = "연결중";
+			m_XSocket.Initialized(this);
+
+			// Fires every 120000 ms, which is two minutes, to send a keep-alive check.
+			timerCheck.Start();
 		}
 
 		private void HandlingLogin()
@@ -732,7 +738,7 @@ namespace RenroTo
 			// Fields: 0 user id, 1 user name, 2 channel, 3 message text. The whole string is
 			// passed too, so a dialog created for an unknown channel can keep it.
 			string[] strArr = recvString.Split(Convert.ToChar(Define.DELIM_L));
-			if(strArr.Length > 0)
+			if(strArr.Length > 3)
 			{
 				FindChatDlg(strArr[1].ToString(), strArr[0].ToString(), Convert.ToInt32(strArr[2].ToString()), strArr[3].ToString(), recvString);
 			}
@@ -781,7 +787,7 @@ namespace RenroTo
 			string strMsg;
 			int nChannel = 0;
 			string strUserNames = null;
-			if(strArr.Length > 0)
+			if(strArr.Length > 4)
 			{
 				nChannel = Convert.ToInt32(strArr[2]);
 				strUserNames = strArr[3];
@@ -812,7 +818,7 @@ namespace RenroTo
 		{
 			// Fields in order: content, sender name, send time, read time, memo id, user id.
 			string[] strArr = recvString.Split(Convert.ToChar(Define.DELIM_L));
-			if(strArr.Length > 0)
+			if(strArr.Length > 5)
 			{
 				OpenMessageDlg(strArr[0], strArr[1], strArr[2], strArr[3], strArr[4], strArr[5]);
 			}
@@ -871,7 +877,7 @@ namespace RenroTo
 		{
 			if(e.charRes == Define.RES_SUCCESS)
 			{
-				tvUserList.SetUsersStatus(e.recvString);
+				this.Invoke(new GetUserStatus(OnGetUserStatus), new object[] { e.recvString } );
 			}
 			else if(e.charRes == Define.RES_MESSAGE)
 			{
@@ -1049,9 +1055,9 @@ namespace RenroTo
 		protected override void WndProc(ref Message m)
 		{
 			const int WM_COPYDATA = 0x4A;
-			// 0x401 is WM_USER + 1, a private message; on receipt the socket is asked to
-			// reconnect.
-			const int WM_CONNECT_ERROR = 0x401;
+			// 0x8001 is WM_APP + 1, a private message; on receipt the socket is asked to
+			// reconnect. (WM_USER + 1 is taken by Mono for its mouse-enter message.)
+			const int WM_CONNECT_ERROR = 0x8001;
 			switch (m.Msg)
 			{
 				case WM_COPYDATA:
@@ -1330,10 +1336,12 @@ namespace RenroTo
 		{
 			// Closing the window only hides it to the tray; the program ends only through
 			// ProgramExit.
+			// ShowInTaskbar comes before Visible, because changing it makes a new window, which
+			// would be shown again.
 			e.Cancel = true;
 			this.WindowState = FormWindowState.Minimized;
-			this.Visible = false;
 			this.ShowInTaskbar = false;
+			this.Visible = false;
 			
 			base.OnClosing (e);
 		}
@@ -1363,14 +1371,19 @@ namespace RenroTo
 			
 			if(m_XSocket.m_Thread != null)
 			{
-				// Blocks the UI thread in 300 ms steps until the socket thread reports Stopped.
+				// Waits in 300 ms steps until the socket thread reports Stopped.
 				while(m_XSocket.m_Thread.ThreadState != System.Threading.ThreadState.Stopped)
 				{
+					// Lets a pending Invoke from the socket thread finish.
+					Application.DoEvents();
 					Thread.Sleep(300);
 				}
 			}
 
 			
+			// The tray icon goes first, so that none is left behind.
+			notifyIcon.Dispose();
+
 			// This Close goes through OnClosing, which cancels it and hides the window.
 			this.Close();
 			System.Windows.Forms.Application.Exit();
@@ -1430,11 +1443,12 @@ namespace RenroTo
 				if(chatKeyPair.nChannel == chatId)
 				{
 					// 채팅 한적없는 채널
-					if(!chatKeyPair.formChat.Created)
+					if(!chatKeyPair.formChat.Created && content == null)
 					{
 						// Created is false for a dialog registered by the unknown-channel branch
-						// below before its channel details arrived. Here it gets its users and is
-						// shown.
+						// below before its channel details arrived. The channel details (no content)
+						// give it its users, and it is shown. A line that arrives before them is
+						// added by the branch below.
 						chatKeyPair.formChat.AddUser(userNames + "+" + userIds, false);
 
 						if(m_Show <= Define.IMAGE_SHOW_FLASH)
@@ -1498,8 +1512,11 @@ namespace RenroTo
 				m_XSocket.REQ_GetChannel(Convert.ToString(chatId));
 			}
 			
-			// TaskbarNotifier Show
-			m_taskbarNotifier.Show(userNames, content, 500, 3000, 500);
+			// TaskbarNotifier Show, for a received line only
+			if(content != null)
+			{
+				m_taskbarNotifier.Show(userNames, content, 500, 3000, 500);
+			}
 		}
 		//////////////////////////////
 		// 사용자 초대
@@ -1589,7 +1606,7 @@ namespace RenroTo
 			// Fields: 0 sender name, 1 memo id, 2 content, 3 user id. The memo is marked read
 			// ("R") after its window is shown.
 			string[] strArr = recvData.Split(Convert.ToChar(Define.DELIM_L));
-			if(strArr.Length > 0)
+			if(strArr.Length > 3)
 			{
 				InstantMessageDlg formMessage = new InstantMessageDlg(this, 1, null, false);
 				formMessage.SetText(strArr[0], strArr[2], strArr[3]);

@@ -107,19 +107,18 @@ namespace RenroTo
             {
                 switch (ex.SocketErrorCode)
                 {
-                    case SocketError.ConnectionRefused://서버가 닫혀있는 경우
-                    case SocketError.ConnectionReset://서버하고 연결이 끊어진 경우
-                        Thread.Sleep(500);
-                        SocketReconnect();
-                        break;
-
-                    case SocketError.TimedOut:
-                        break;
-
                     case SocketError.WouldBlock:
                     case SocketError.NoBufferSpaceAvailable:
                     case SocketError.IOPending:
                         Thread.Sleep(30);
+                        break;
+
+                    case SocketError.ConnectionRefused://서버가 닫혀있는 경우
+                    case SocketError.ConnectionReset://서버하고 연결이 끊어진 경우
+                    case SocketError.TimedOut:
+                    default:
+                        Thread.Sleep(500);
+                        SocketReconnect();
                         break;
                 }
             }
@@ -157,22 +156,23 @@ namespace RenroTo
         }
         public void SocketDisconnect()
         {
+            m_Parent.isThreadRun = false;
+            m_Parent.isProgramExit = true;
             try
             {
+                // Shutdown wakes the receive thread, which a Disconnect alone leaves blocked (Mono).
+                m_Socket.Shutdown(SocketShutdown.Both);
                 m_Socket.Disconnect(false);
             }
             catch (SocketException e)
             {
                 e.ToString();
-                m_Parent.isThreadRun = false;
-                m_Parent.isProgramExit = true;
-                m_Thread.Abort();
+                if (m_Thread != null)
+                    m_Thread.Abort();
             }
             catch (ObjectDisposedException ex)
             {
                 ex.ToString();
-                m_Parent.isThreadRun = false;
-                m_Parent.isProgramExit = true;
             }
 
 
@@ -273,7 +273,10 @@ namespace RenroTo
                         m_Socket.Receive(m_Getbyte, 0, m_Getbyte.Length, SocketFlags.None);
                         nReadbytes = byteArrayDefrag(m_Getbyte);// 읽은 바이트수 . 0도 읽힘. RES 체크용.
                         if (CheckConnection(nReadbytes))
-                            m_Parent.isThreadRun = false;
+                        {
+                            SocketReconnect();
+                            return;
+                        }
 
                         m_Getstring = System.Text.Encoding.Default.GetString(m_Getbyte, 0, nReadbytes + 1);
 
@@ -301,7 +304,10 @@ namespace RenroTo
                         
                         // 서버의 연결상태 체크
                         if (CheckConnection(nReadbytes)) 
-                            m_Parent.isThreadRun = false;
+                        {
+                            SocketReconnect();
+                            return;
+                        }
 
                         m_Getstring = System.Text.Encoding.Default.GetString(m_Getbyte, 0, nReadbytes + 1);
                         GetPacketString(m_Getbyte, ref packet_header);

@@ -39,55 +39,8 @@ namespace Client.Driver.Ap
         }
 
 
-        #region Windows Form Designer generated code
-        /// <summary>
-        /// Clean up any resources being used.
-        /// </summary>
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && components != null)
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
-        /// <summary>
-        /// Required method for Designer support - do not modify
-        /// the contents of this method with the code editor.
-        /// </summary>
-        private void InitializeComponent()
-        {
-            this.ingBar = new Common.IngBar();
-            this.SuspendLayout();
-            // 
-            // ingBar
-            // 
-            this.ingBar.BackColor = System.Drawing.SystemColors.ControlLightLight;
-            this.ingBar.Location = new System.Drawing.Point(0, 0);
-            this.ingBar.Name = "ingBar";
-            this.ingBar.Size = new System.Drawing.Size(326, 91);
-            this.ingBar.TabIndex = 0;
-            // 
-            // DriverInit
-            // 
-            this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 12F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.BackColor = System.Drawing.SystemColors.ControlLightLight;
-            this.ClientSize = new System.Drawing.Size(326, 91);
-            this.Controls.Add(this.ingBar);
-            this.DoubleBuffered = true;
-            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.None;
-            this.MaximizeBox = false;
-            this.MinimizeBox = false;
-            this.Name = "DriverInit";
-            this.ShowIcon = false;
-            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
-            this.Text = "대리기사";
-            this.ResumeLayout(false);
-        }
-        #endregion
         
-        private System.ComponentModel.IContainer components = null;
+        Client.Driver.Common.clsInfo.UserInfo mUserInfo;
         private string mId = "";
         private string mPw = "";
         private string mLoginData = "";
@@ -177,9 +130,10 @@ namespace Client.Driver.Ap
                 if (!(Process.GetCurrentProcess().Id == processes[i].Id || title != processes[i].MainWindowTitle.ToString())) Application.Exit();
             }
             // The form is hidden, not closed: it is the Application.Run form, and closing it would
-            // end the program.
-            this.Visible = false;
+            // end the program. ShowInTaskbar comes first: changing it re-creates the window, which
+            // would show it again.
             this.ShowInTaskbar = false;
+            this.Visible = false;
         }
         /// <summary>
         /// 로그인창은 숨기고 숨김 상태에서 로그인을 기다림, 

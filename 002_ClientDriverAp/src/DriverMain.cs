@@ -42,7 +42,6 @@ namespace Client.Driver.Ap
             public int cbData;
             public IntPtr lpData;
         }	
-        private DriverInit mInit;
 
         /// <summary>
         /// DriverInit calls this once, right after constructing this form. The title must match the
@@ -90,57 +89,5 @@ namespace Client.Driver.Ap
 
             base.WndProc(ref m);
         }
-        #region Windows Form Designer generated code
-        /// <summary>
-        /// Clean up any resources being used.
-        /// </summary>
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && components != null)
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
-
-        #endregion
-
-        private System.ComponentModel.IContainer components = null;
-
-        /// <summary>
-        /// Required method for Designer support - do not modify
-        /// the contents of this method with the code editor.
-        /// </summary>
-        private void InitializeComponent()
-        {
-			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(DriverMain));
-        	this.driverInit = new Client.Driver.DriverInit();
-        	this.SuspendLayout();
-        	// 
-        	// driverInit
-        	// 
-        	this.driverInit.Location = new System.Drawing.Point(0, 0);
-        	this.driverInit.Name = "driverInit";
-        	this.driverInit.Size = new System.Drawing.Size(1016, 735);
-        	this.driverInit.TabIndex = 0;
-        	// 
-        	// DriverMain
-        	// 
-        	this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 12F);
-        	this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-        	this.ClientSize = new System.Drawing.Size(1016, 734);
-        	this.Controls.Add(this.driverInit);
-        	this.DoubleBuffered = true;
-        	this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
-        	this.MinimumSize = new System.Drawing.Size(1024, 768);
-        	this.Name = "DriverMain";
-        	this.ShowIcon = false;
-        	this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
-        	this.Text = "기사관리프로그램";
-        	this.SizeChanged += new System.EventHandler(this.DriverMain_SizeChanged);
-        	this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.DriverMain_FormClosed);
-        	this.ResumeLayout(false);
-        }		
-		
     }
 }

@@ -41,7 +41,10 @@ namespace Client.Driver.Ap
                 // DriverInit is the main form, so the process lives until that form closes or is
                 // disposed. DriverMain disposes it on close. Exceptions from its constructor are
                 // shown below.
-                Application.Run(new DriverInit());
+                // The constructor disposes the form when no login can be asked for; the program
+                // then ends without running it.
+                DriverInit init = new DriverInit();
+                if (!init.IsDisposed) Application.Run(init);
             }
             catch (Exception e)
             {

@@ -5,24 +5,10 @@ namespace Client.Driver.Ap
 {
     partial class DriverMain
     {
-        public struct COPYDATASTRUCT
-        {
-            public IntPtr dwData;
-            public int cbData;
-            public IntPtr lpData;
-        }
-
         /// <summary>
         /// 필수 디자이너 변수입니다.
         /// </summary>
         private System.ComponentModel.IContainer components = null;
-
-        private const int WM_USER = 0x0400;
-        private const int WM_MSG = WM_USER + 0x6be;
-        private const int WM_MSG2 = WM_USER + 0x6bf;
-        private const int WM_CUSTOMMSG = WM_USER + 0x6be;
-        private const int WM_COPYDATA = 0x0004a;
-
 
         /// <summary>
         /// 사용 중인 모든 리소스를 정리합니다.
@@ -74,53 +60,6 @@ namespace Client.Driver.Ap
             this.ResumeLayout(false);
 
         }
-        public DriverMain()
-        {
-            this.SetStyle(System.Windows.Forms.ControlStyles.OptimizedDoubleBuffer, true);
-            this.SetStyle(System.Windows.Forms.ControlStyles.UserPaint, true);
-            this.SetStyle(System.Windows.Forms.ControlStyles.AllPaintingInWmPaint, true);
-
-            InitializeComponent();
-        }
-
-        public void SaveDriverInit(Client.Driver.Common.clsInfo.UserInfo pUserInfo, DriverInit pData)
-        {
-
-            driverInit.mUserInfo = pUserInfo;
-            driverInit.mParentForm = this;
-            driverInit.BindDriver();
-            this.Text = "기사관리프로그램 (" + pUserInfo.mBranchName + " - " + pUserInfo.mUserName + ")";
-            mInit = pData;
-        }
-
-        private void DriverMain_SizeChanged(object sender, EventArgs e)
-        {
-            driverInit.SetSize(this.Size.Width, this.Size.Height);
-        }
-
-        private void DriverMain_FormClosed(object sender, FormClosedEventArgs e)
-        {
-            driverInit.initClose();
-            mInit.Dispose();
-        }
-
-        protected override void WndProc(ref Message m)
-        {
-            switch (m.Msg)
-            {
-                case WM_MSG:
-                    MessageBox.Show("DriverEx : Recv Message - " + m.Msg + " " + m.WParam + " " + m.LParam);
-                    break;
-                case WM_COPYDATA:
-                    MessageBox.Show("temp1:" + m.Msg.ToString());
-                    break;
-                case WM_MSG2:
-                    MessageBox.Show("exe2:" + m.Msg.ToString());
-                    break;
-            }
-            base.WndProc(ref m);
-        }
-
         #endregion
 
         private Client.Driver.DriverInit driverInit;

@@ -5,6 +5,7 @@ using System.Data;
 using System.Web.Services;
 using System.Web.Services.Protocols;
 
+namespace CustEx {
 public partial class CustMngBiz : System.Web.Services.Protocols.SoapHttpClientProtocol {
     
     /// <remarks/>
@@ -96,11 +97,11 @@ public partial class CustMngBiz : System.Web.Services.Protocols.SoapHttpClientPr
     
     private void OnInsertSmsMsgSendOperationCompleted(object arg) {
         // With no subscriber the result is dropped without notice, and so is any error.
-        if ((this.bq != null)) {
+        if ((this.InsertSmsMsgSendCompleted != null)) {
             System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
             // Error and Cancelled travel inside the event args and are not thrown. A subscriber
             // has to check Error before using the result.
-            this.bq(this, new InsertSmsMsgSendCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            this.InsertSmsMsgSendCompleted(this, new InsertSmsMsgSendCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
         }
     }
     
@@ -149,9 +150,9 @@ public partial class CustMngBiz : System.Web.Services.Protocols.SoapHttpClientPr
     
     private void OnSelectBankOperationCompleted(object arg) {
         // Without a subscriber the DataSet from the reply is discarded.
-        if ((this.br != null)) {
+        if ((this.SelectBankCompleted != null)) {
             System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-            this.br(this, new SelectBankCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            this.SelectBankCompleted(this, new SelectBankCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
         }
     }
     
@@ -291,10 +292,10 @@ public partial class CustMngBiz : System.Web.Services.Protocols.SoapHttpClientPr
     
     private void OnSelectCorpOperationCompleted(object arg) {
         // Without a subscriber, search results and errors alike are dropped.
-        if ((this.bs != null)) {
+        if ((this.SelectCorpCompleted != null)) {
             System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
             // The cast works because InvokeAsync hands its callback an InvokeCompletedEventArgs.
-            this.bs(this, new SelectCorpCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            this.SelectCorpCompleted(this, new SelectCorpCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
         }
     }
     
@@ -344,9 +345,9 @@ public partial class CustMngBiz : System.Web.Services.Protocols.SoapHttpClientPr
     
     private void OnGetCorpInfoOperationCompleted(object arg) {
         // Results reach callers only through this event when the Async overloads are used.
-        if ((this.bt != null)) {
+        if ((this.GetCorpInfoCompleted != null)) {
             System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-            this.bt(this, new GetCorpInfoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            this.GetCorpInfoCompleted(this, new GetCorpInfoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
         }
     }
     
@@ -553,9 +554,9 @@ public partial class CustMngBiz : System.Web.Services.Protocols.SoapHttpClientPr
     private void OnSaveCorpInfoOperationCompleted(object arg) {
         // A save that fails is only visible through this event's Error when the Async overload is
         // used. Without a subscriber the failure goes unseen.
-        if ((this.bu != null)) {
+        if ((this.SaveCorpInfoCompleted != null)) {
             System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-            this.bu(this, new SaveCorpInfoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            this.SaveCorpInfoCompleted(this, new SaveCorpInfoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
         }
     }
     
@@ -611,9 +612,9 @@ public partial class CustMngBiz : System.Web.Services.Protocols.SoapHttpClientPr
     
     private void OnDeleteCorpInfoOperationCompleted(object arg) {
         // Without a subscriber, the outcome of the delete is not reported anywhere.
-        if ((this.bv != null)) {
+        if ((this.DeleteCorpInfoCompleted != null)) {
             System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-            this.bv(this, new DeleteCorpInfoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            this.DeleteCorpInfoCompleted(this, new DeleteCorpInfoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
         }
     }
     
@@ -681,9 +682,9 @@ public partial class CustMngBiz : System.Web.Services.Protocols.SoapHttpClientPr
     
     private void OnBulkSaveCustLimitOperationCompleted(object arg) {
         // Without a subscriber, the bulk result and any error are dropped.
-        if ((this.bw != null)) {
+        if ((this.BulkSaveCustLimitCompleted != null)) {
             System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-            this.bw(this, new BulkSaveCustLimitCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            this.BulkSaveCustLimitCompleted(this, new BulkSaveCustLimitCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
         }
     }
     
@@ -749,9 +750,9 @@ public partial class CustMngBiz : System.Web.Services.Protocols.SoapHttpClientPr
     
     private void OnBulkOrderAuthOperationCompleted(object arg) {
         // Without a subscriber, the batch outcome is lost.
-        if ((this.bx != null)) {
+        if ((this.BulkOrderAuthCompleted != null)) {
             System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-            this.bx(this, new BulkOrderAuthCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            this.BulkOrderAuthCompleted(this, new BulkOrderAuthCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
         }
     }
     
@@ -788,4 +789,5 @@ public partial class CustMngBiz : System.Web.Services.Protocols.SoapHttpClientPr
         // The cast throws InvalidCastException if the reply element is not a DataSet.
         return ((System.Data.DataSet)(results[0]));
     }
+}
 }

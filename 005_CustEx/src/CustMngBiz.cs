@@ -1,7 +1,8 @@
+namespace CustEx {
 public partial class CustMngBiz : System.Web.Services.Protocols.SoapHttpClientProtocol {
     
     /// <remarks/>
-    public void SaveCustInfoAsync(int pCustSeq, string pBranch, string pCustType, string pCorpId, string pCustLevel, string pCustName, string pCustNameS, string pCustNameE, string pOldCid1, string pCid1, string pCid2, string pCustSex, string pCustPart, string pCustDuty, string pCustGroup, string pCustGrade, string pFriendNum, string pFriendType, string pCarType, string pCarSort, string pCarNum, string pCarColor, string pCarStickYN, string pSmsSysYN, string pSmsAdvYN, string pSmsTarget1, string pSmsTarget2, string pCallmartDriverYN, string pAddrInfo, string pMemo, string pCustEtc, string pDriverEtc, string pEtc, string pLimitType, string pLimitAmount, string pEmail, string pHopeDrSex, string pSmokingYN, string pConsignYN, string pUseYN, string pCustPwd, string pAnswerText, string pCorpEtc, string pCustFee, string pFeeType, string pMode, string userId, string userBranch, int proSeq, string pDbName, object userState) {
+    public void SaveCustInfoAsync(int pCustSeq, string pBranch, string pCustType, string pCorpId, string pCustLevel, string pCustName, string pCustNameS, string pCustNameE, string pOldCid1, string pCid1, string pCid2, string pCustSex, string pCustPart, string pCustDuty, string pCustGroup, string pCustGrade, string pFriendNum, string pFriendType, string pCarType, string pCarSort, string pCarNum, string pCarColor, string pCarStickYN, string pSmsSysYN, string pSmsAdvYN, string pSmsTarget1, string pSmsTarget2, string pDorrivelDriverYN, string pAddrInfo, string pMemo, string pCustEtc, string pDriverEtc, string pEtc, string pLimitType, string pLimitAmount, string pEmail, string pHopeDrSex, string pSmokingYN, string pConsignYN, string pUseYN, string pCustPwd, string pAnswerText, string pCorpEtc, string pCustFee, string pFeeType, string pMode, string userId, string userBranch, int proSeq, string pDbName, object userState) {
         // The callback delegate is built on first use and then reused by every later SaveCustInfo
         // call on this instance.
         if ((this.SaveCustInfoOperationCompleted == null)) {
@@ -41,7 +42,7 @@ public partial class CustMngBiz : System.Web.Services.Protocols.SoapHttpClientPr
                     pSmsAdvYN,
                     pSmsTarget1,
                     pSmsTarget2,
-                    pCallmartDriverYN,
+                    pDorrivelDriverYN,
                     pAddrInfo,
                     pMemo,
                     pCustEtc,
@@ -74,13 +75,13 @@ public partial class CustMngBiz : System.Web.Services.Protocols.SoapHttpClientPr
     private void OnSaveCustInfoOperationCompleted(object arg) {
         // When be is null, the response, any Error and the Cancelled flag are all discarded. A
         // failed save then leaves no trace unless a handler was attached before the call returned.
-        if ((this.be != null)) {
+        if ((this.SaveCustInfoCompleted != null)) {
             // InvokeAsync gives its completion callback an InvokeCompletedEventArgs, so this cast
             // does not fail.
             System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
             // Results, Error, Cancelled and UserState are passed through unchanged. The caller's
             // userState comes back here so that overlapping calls can be told apart.
-            this.be(this, new SaveCustInfoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            this.SaveCustInfoCompleted(this, new SaveCustInfoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
         }
     }
     /// <remarks/>
@@ -156,9 +157,9 @@ public partial class CustMngBiz : System.Web.Services.Protocols.SoapHttpClientPr
     /// the bulk save is dropped.
     /// </summary>
     private void OnBulkSaveCustOperationCompleted(object arg) {
-        if ((this.bf != null)) {
+        if ((this.BulkSaveCustCompleted != null)) {
             System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-            this.bf(this, new BulkSaveCustCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            this.BulkSaveCustCompleted(this, new BulkSaveCustCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
         }
     }
     /// <remarks/>
@@ -224,9 +225,9 @@ public partial class CustMngBiz : System.Web.Services.Protocols.SoapHttpClientPr
     /// If bg is null, the DataSet and any error are dropped.
     /// </summary>
     private void OnBulkSaveCustHisOperationCompleted(object arg) {
-        if ((this.bg != null)) {
+        if ((this.BulkSaveCustHisCompleted != null)) {
             System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-            this.bg(this, new BulkSaveCustHisCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            this.BulkSaveCustHisCompleted(this, new BulkSaveCustHisCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
         }
     }
     /// <remarks/>
@@ -293,9 +294,9 @@ public partial class CustMngBiz : System.Web.Services.Protocols.SoapHttpClientPr
     /// If bh is null, the outcome of the delete is discarded.
     /// </summary>
     private void OnDeleteCustInfoOperationCompleted(object arg) {
-        if ((this.bh != null)) {
+        if ((this.DeleteCustInfoCompleted != null)) {
             System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-            this.bh(this, new DeleteCustInfoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            this.DeleteCustInfoCompleted(this, new DeleteCustInfoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
         }
     }
     /// <remarks/>
@@ -358,9 +359,9 @@ public partial class CustMngBiz : System.Web.Services.Protocols.SoapHttpClientPr
     /// If bi is null, the result and any error are dropped.
     /// </summary>
     private void OnBulkDeleteCustOperationCompleted(object arg) {
-        if ((this.bi != null)) {
+        if ((this.BulkDeleteCustCompleted != null)) {
             System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-            this.bi(this, new BulkDeleteCustCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            this.BulkDeleteCustCompleted(this, new BulkDeleteCustCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
         }
     }
     /// <remarks/>
@@ -423,9 +424,9 @@ public partial class CustMngBiz : System.Web.Services.Protocols.SoapHttpClientPr
     /// If bj is null, the outcome is discarded.
     /// </summary>
     private void OnUpdateClearAddrOperationCompleted(object arg) {
-        if ((this.bj != null)) {
+        if ((this.UpdateClearAddrCompleted != null)) {
             System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-            this.bj(this, new UpdateClearAddrCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            this.UpdateClearAddrCompleted(this, new UpdateClearAddrCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
         }
     }
     /// <remarks/>
@@ -493,9 +494,9 @@ public partial class CustMngBiz : System.Web.Services.Protocols.SoapHttpClientPr
     /// If bk is null, the returned DataSet is dropped.
     /// </summary>
     private void OnSelectCustOrderOperationCompleted(object arg) {
-        if ((this.bk != null)) {
+        if ((this.SelectCustOrderCompleted != null)) {
             System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-            this.bk(this, new SelectCustOrderCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            this.SelectCustOrderCompleted(this, new SelectCustOrderCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
         }
     }
     /// <remarks/>
@@ -562,9 +563,9 @@ public partial class CustMngBiz : System.Web.Services.Protocols.SoapHttpClientPr
     /// If bl is null, the returned DataSet is dropped.
     /// </summary>
     private void OnSelectCustMileageOperationCompleted(object arg) {
-        if ((this.bl != null)) {
+        if ((this.SelectCustMileageCompleted != null)) {
             System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-            this.bl(this, new SelectCustMileageCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            this.SelectCustMileageCompleted(this, new SelectCustMileageCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
         }
     }
     /// <remarks/>
@@ -640,9 +641,9 @@ public partial class CustMngBiz : System.Web.Services.Protocols.SoapHttpClientPr
     /// If bm is null, the outcome of the adjustment is discarded.
     /// </summary>
     private void OnSaveCustMileageOperationCompleted(object arg) {
-        if ((this.bm != null)) {
+        if ((this.SaveCustMileageCompleted != null)) {
             System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-            this.bm(this, new SaveCustMileageCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            this.SaveCustMileageCompleted(this, new SaveCustMileageCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
         }
     }
     /// <remarks/>
@@ -699,9 +700,9 @@ public partial class CustMngBiz : System.Web.Services.Protocols.SoapHttpClientPr
     /// If bn is null, the returned DataSet is dropped.
     /// </summary>
     private void OnGetCustMileageOperationCompleted(object arg) {
-        if ((this.bn != null)) {
+        if ((this.GetCustMileageCompleted != null)) {
             System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-            this.bn(this, new GetCustMileageCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            this.GetCustMileageCompleted(this, new GetCustMileageCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
         }
     }
     /// <remarks/>
@@ -762,9 +763,9 @@ public partial class CustMngBiz : System.Web.Services.Protocols.SoapHttpClientPr
     /// If bo is null, the returned DataSet is dropped.
     /// </summary>
     private void OnSelectMsgTypeOperationCompleted(object arg) {
-        if ((this.bo != null)) {
+        if ((this.SelectMsgTypeCompleted != null)) {
             System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-            this.bo(this, new SelectMsgTypeCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            this.SelectMsgTypeCompleted(this, new SelectMsgTypeCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
         }
     }
     /// <remarks/>
@@ -844,9 +845,10 @@ public partial class CustMngBiz : System.Web.Services.Protocols.SoapHttpClientPr
     /// If bp is null, the outcome of the queued send is discarded.
     /// </summary>
     private void OnInsertSmsMsgGroupOperationCompleted(object arg) {
-        if ((this.bp != null)) {
+        if ((this.InsertSmsMsgGroupCompleted != null)) {
             System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-            this.bp(this, new InsertSmsMsgGroupCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            this.InsertSmsMsgGroupCompleted(this, new InsertSmsMsgGroupCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
         }
     }
+}
 }

@@ -1,11 +1,10 @@
 namespace CustEx
 {
-    using CustEx.Common.Commons;
+    using static CustEx.Common.Commons;
     using System;
     using System.ComponentModel;
     using System.Drawing;
     using System.Windows.Forms;
-    using PulseButton;
 
     /// <summary>
     /// Dialog that checks a typed SMS code against mValidNum and then runs the download for
@@ -118,11 +117,22 @@ namespace CustEx
                 {
                     this.mPlaceSearch.DownPlace();
                 }
+                else
+                {
+                    this.DownOther();
+                }
                 // Disposing closes the dialog once the code matched, even when no target was saved
                 // and nothing was downloaded. This goes through the Dispose(bool) override below
                 // with disposing set to true.
                 base.Dispose();
             }
+        }
+
+        /// <summary>
+        /// The download of a target that another program's screen saved into this dialog.
+        /// </summary>
+        protected virtual void DownOther()
+        {
         }
 
         protected override void Dispose(bool disposing)

@@ -488,7 +488,7 @@ namespace CustEx
                 }
                 else //아니요
                 {
-                    this.Dispose();
+                    // Only this step is cancelled; the dialog stays open.
                     return;
                 }
             }
@@ -542,7 +542,7 @@ namespace CustEx
             if (day.Date <= System.DateTime.Today)
             {
                 System.Windows.Forms.MessageBox.Show("제한해제일은 오늘 이후 일자로 지정하셔야합니다.", "등록");
-                this.searchEndDay1.Text = (System.DateTime.Now.AddDays(1).Date).ToString();
+                this.searchEndDay1.Value = System.DateTime.Now.AddDays(1).Date;
                 return;
             }
         }
@@ -553,7 +553,7 @@ namespace CustEx
             if (day.Date <= System.DateTime.Today)
             {
                 System.Windows.Forms.MessageBox.Show("제한해제일은 오늘 이후 일자로 지정하셔야합니다.", "등록");
-                this.searchEndDay1.Text = (System.DateTime.Now.AddDays(1).Date).ToString();
+                this.searchEndDay1.Value = System.DateTime.Now.AddDays(1).Date;
                 return;
             }
         }

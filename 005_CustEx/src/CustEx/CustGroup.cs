@@ -9,8 +9,6 @@ using System.Collections.Generic;
 
 using CustEx;
 using CustEx.Common;
-using CustEx.Common.Procedures;
-using CustEx.Common.Module;
 
 #endregion
 
@@ -118,7 +116,9 @@ namespace CustEx
                     // rows go out as 9999, 9999 and 2.
                     if (mSendCnt.ToString() == "9999")
                     {
-                        mResult = biz.SaveCustGroupBulk(mBranchId, mGroupType, oSendCnt.ToString(), mUserInfo.mUserID, mUserInfo.mBranchID, 21, mDbName);
+                        string reply = biz.SaveCustGroupBulk(mBranchId, mGroupType, oSendCnt.ToString(), mUserInfo.mUserID, mUserInfo.mBranchID, 21, mDbName);
+                        // A refusal from an earlier batch is kept, so a later successful batch cannot hide it.
+                        if (mResult == "") { mResult = reply; }
 
                         mSendCnt = 0;
                         oSendCnt = null;
@@ -130,7 +130,9 @@ namespace CustEx
                 // call here.
                 if (oSendCnt.ToString() != "")
                 {
-                    mResult = biz.SaveCustGroupBulk(mBranchId, mGroupType, oSendCnt.ToString(), mUserInfo.mUserID, mUserInfo.mBranchID, 21, mDbName);
+                    string reply = biz.SaveCustGroupBulk(mBranchId, mGroupType, oSendCnt.ToString(), mUserInfo.mUserID, mUserInfo.mBranchID, 21, mDbName);
+                    // A refusal from an earlier batch is kept, so a later successful batch cannot hide it.
+                    if (mResult == "") { mResult = reply; }
                 }      
             } 
             #endregion
@@ -144,9 +146,12 @@ namespace CustEx
             #region 일괄변경
             // The worker was started from the button handler, so this runs on the UI thread.
             // Message boxes and disposing the form are allowed here.
+            // Success is reported only when the worker finished and every batch was accepted.
+            bool succeeded = e.Error == null && mResult == "";
             if (thread_mode == mFnInfo.mFnBulk)
             {
-                if (mResult != "") { MessageBox.Show(mResult, "그룹변경"); }
+                if (e.Error != null) { MessageBox.Show(e.Error.Message, "그룹변경"); }
+                else if (mResult != "") { MessageBox.Show(mResult, "그룹변경"); }
                 mResult = ""; 
 
                 // 데이터 테이블 초기화
@@ -159,8 +164,16 @@ namespace CustEx
 
             btnMode(true, Cursors.Default, Cursors.Hand);
 
-            MessageBox.Show("그룹변경 성공", "그룹변경");
+            if (succeeded) { MessageBox.Show("그룹변경 성공", "그룹변경"); }
 
+            // The calling screen reloads its list, so it shows the changed customers.
+            if (mCustData1 != null) { mCustData1.SelectCustReload(); }
+            else if (mCustData2 != null) { mCustData2.SelectCustReload(); }
+            else if (mCustData3 != null) { mCustData3.SelectCustReload(); }
+            else if (mCustData4 != null) { mCustData4.SelectCustReload(); }
+            else if (mCustData5 != null) { mCustData5.SelectCustReload(); }
+            else if (mCustData6 != null) { mCustData6.SelectCustReload(); }
+            else if (mCorpData1 != null) { mCorpData1.SelectCorpReload(); }
             // Closes the dialog. The form cannot be shown again after this.
             this.Dispose();
         }

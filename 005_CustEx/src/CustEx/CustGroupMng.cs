@@ -2,8 +2,7 @@ using System;
 using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
-using CustEx.Common.Commons;
-using Biz;
+using static CustEx.Common.Commons;
 
 namespace CustEx
 {

@@ -253,7 +253,7 @@ namespace CustEx
         public string mDbName;
 
         /// <summary>
-        /// The caller must set the user info before a bulk run, because its branch ID and user ID
+        /// The caller must set the user info before a bulk run, because its user ID and branch ID
         /// are sent with every batch.
         /// </summary>
         public void SaveCustData(Common.Commons.UserInfo pUserInfo, CustData1 pData1, CustData6 pData2, CorpData1 pData3)
@@ -410,7 +410,7 @@ namespace CustEx
                                 // The call waits with no time limit, because a 2000-row batch may
                                 // take longer than the default client timeout.
                                 biz.Timeout = -1;
-                                mResult = biz.BulkSaveCustHis(chkcount,sB.ToString(),mUserInfo.mBranchID,mUserInfo.mUserID, 21, mDbName);
+                                mResult = biz.BulkSaveCustHis(chkcount,sB.ToString(),mUserInfo.mUserID,mUserInfo.mBranchID, 21, mDbName);
                                 chkcount = 0;
                                 sB = null;
                                 sB = new StringBuilder("");
@@ -442,7 +442,7 @@ namespace CustEx
                         if (sB.ToString() != "")
                         {
                             biz.Timeout = -1;
-                            mResult = biz.BulkSaveCustHis(chkcount,sB.ToString(),mUserInfo.mBranchID,mUserInfo.mUserID,21,mDbName);
+                            mResult = biz.BulkSaveCustHis(chkcount,sB.ToString(),mUserInfo.mUserID,mUserInfo.mBranchID,21,mDbName);
                             
                             if (mResult.Tables[0] != null && mResult.Tables[0].Rows.Count > 0)
                             {
@@ -502,6 +502,8 @@ namespace CustEx
                 {
                     
                     mListFile.Clear();
+                    // Each pick is judged on its own files.
+                    flag = false;
                     for (int idx = 0; idx < openFile.FileNames.Length; idx++)
                     {
                         fnames = openFile.FileNames[idx];

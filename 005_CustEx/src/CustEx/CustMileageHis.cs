@@ -170,7 +170,7 @@ namespace CustEx
             mIngBar.Visible = false;
             
             // The default range starts one month before today.
-            searchDay1.Text = DateTime.Now.Date.AddMonths(-1).ToString();
+            searchDay1.Value = DateTime.Now.Date.AddMonths(-1);
 
             searchItem.DataSource = Constants.GetOrderItem();
             searchItem.DisplayMember = "LName";
@@ -951,6 +951,7 @@ namespace CustEx
             this.searchValue.Name = "searchValue";
             this.searchValue.Size = new System.Drawing.Size(100, 20);
             this.searchValue.TabIndex = 10;
+            this.searchValue.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.searchValue_KeyPress);
             // 
             // searchItem
             // 
@@ -960,6 +961,7 @@ namespace CustEx
             this.searchItem.Name = "searchItem";
             this.searchItem.Size = new System.Drawing.Size(70, 20);
             this.searchItem.TabIndex = 9;
+            this.searchItem.SelectedIndexChanged += new System.EventHandler(this.searchItem_SelectedIndexChanged);
             // 
             // tabPage2
             // 

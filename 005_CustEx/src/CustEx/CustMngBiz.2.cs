@@ -104,11 +104,11 @@ namespace CustEx {
         private void OnSelectPlaceOperationCompleted(object arg) {
             // When bz is null, the outcome of the call is dropped without notice, including any
             // error.
-            if ((this.bz != null)) {
+            if ((this.SelectPlaceCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // Results, Error, Cancelled and UserState are passed on unchanged. A handler has
                 // to check Error and Cancelled before it reads the result.
-                this.bz(this, new SelectPlaceCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.SelectPlaceCompleted(this, new SelectPlaceCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -162,9 +162,9 @@ namespace CustEx {
         
         private void OnGetPlaceInfoOperationCompleted(object arg) {
             // When ca is null, the outcome of the call is dropped, including any error.
-            if ((this.ca != null)) {
+            if ((this.GetPlaceInfoCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ca(this, new GetPlaceInfoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GetPlaceInfoCompleted(this, new GetPlaceInfoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -212,9 +212,9 @@ namespace CustEx {
         
         private void OnGetCustCidOperationCompleted(object arg) {
             // When cb is null, the outcome of the call is dropped, including any error.
-            if ((this.cb != null)) {
+            if ((this.GetCustCidCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.cb(this, new GetCustCidCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GetCustCidCompleted(this, new GetCustCidCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -270,9 +270,9 @@ namespace CustEx {
         
         private void OnSelectPlaceUserListOperationCompleted(object arg) {
             // When cc is null, the outcome of the call is dropped, including any error.
-            if ((this.cc != null)) {
+            if ((this.SelectPlaceUserListCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.cc(this, new SelectPlaceUserListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.SelectPlaceUserListCompleted(this, new SelectPlaceUserListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -329,9 +329,9 @@ namespace CustEx {
         
         private void OnSelectPlaceDriverListOperationCompleted(object arg) {
             // When cd is null, the outcome of the call is dropped, including any error.
-            if ((this.cd != null)) {
+            if ((this.SelectPlaceDriverListCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.cd(this, new SelectPlaceDriverListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.SelectPlaceDriverListCompleted(this, new SelectPlaceDriverListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -375,9 +375,9 @@ namespace CustEx {
         
         private void OnGetBranchPoiInfoOperationCompleted(object arg) {
             // When ce is null, the outcome of the call is dropped, including any error.
-            if ((this.ce != null)) {
+            if ((this.GetBranchPoiInfoCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ce(this, new GetBranchPoiInfoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GetBranchPoiInfoCompleted(this, new GetBranchPoiInfoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -466,9 +466,9 @@ namespace CustEx {
         
         private void OnPlaceInsertOperationCompleted(object arg) {
             // When cf is null, the outcome of the call is dropped, including any error.
-            if ((this.cf != null)) {
+            if ((this.PlaceInsertCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.cf(this, new PlaceInsertCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.PlaceInsertCompleted(this, new PlaceInsertCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -681,9 +681,9 @@ namespace CustEx {
         
         private void OnSavePlaceInfoOperationCompleted(object arg) {
             // When cg is null, the outcome of the call is dropped, including any error.
-            if ((this.cg != null)) {
+            if ((this.SavePlaceInfoCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.cg(this, new SavePlaceInfoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.SavePlaceInfoCompleted(this, new SavePlaceInfoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -727,9 +727,9 @@ namespace CustEx {
         
         private void OnGetBankListOperationCompleted(object arg) {
             // When ch is null, the outcome of the call is dropped, including any error.
-            if ((this.ch != null)) {
+            if ((this.GetBankListCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ch(this, new GetBankListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GetBankListCompleted(this, new GetBankListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         

@@ -9,8 +9,6 @@ using System.Collections.Generic;
 
 using CustEx;
 using CustEx.Common;
-using CustEx.Common.Procedures;
-using CustEx.Common.Module;
 
 #endregion
 
@@ -111,7 +109,9 @@ namespace CustEx
                     // rows go out as 9999, 9999 and 2.
                     if (mSendCnt.ToString() == "9999")
                     {
-                        mResult = biz.SaveCustNameBulk(mBranchId, mCustName, oSendCnt.ToString(), mUserInfo.mUserID, mUserInfo.mBranchID, 21, mDbName);
+                        string reply = biz.SaveCustNameBulk(mBranchId, mCustName, oSendCnt.ToString(), mUserInfo.mUserID, mUserInfo.mBranchID, 21, mDbName);
+                        // A refusal from an earlier batch is kept, so a later successful batch cannot hide it.
+                        if (mResult == "") { mResult = reply; }
 
                         mSendCnt = 0;
                         oSendCnt = null;
@@ -123,7 +123,9 @@ namespace CustEx
                 // call here.
                 if (oSendCnt.ToString() != "")
                 {
-                    mResult = biz.SaveCustNameBulk(mBranchId, mCustName, oSendCnt.ToString(), mUserInfo.mUserID, mUserInfo.mBranchID, 21, mDbName);
+                    string reply = biz.SaveCustNameBulk(mBranchId, mCustName, oSendCnt.ToString(), mUserInfo.mUserID, mUserInfo.mBranchID, 21, mDbName);
+                    // A refusal from an earlier batch is kept, so a later successful batch cannot hide it.
+                    if (mResult == "") { mResult = reply; }
                 }      
             } 
             #endregion
@@ -137,9 +139,12 @@ namespace CustEx
             #region 일괄변경
             // The worker was started from the button handler, so this runs on the UI thread.
             // Message boxes and disposing the form are allowed here.
+            // Success is reported only when the worker finished and every batch was accepted.
+            bool succeeded = e.Error == null && mResult == "";
             if (thread_mode == mFnInfo.mFnBulk)
             {
-                if (mResult != "") { MessageBox.Show(mResult, "고객명변경"); }
+                if (e.Error != null) { MessageBox.Show(e.Error.Message, "고객명변경"); }
+                else if (mResult != "") { MessageBox.Show(mResult, "고객명변경"); }
                 mResult = ""; 
 
                 // 데이터 테이블 초기화
@@ -152,8 +157,15 @@ namespace CustEx
 
             btnMode(true, Cursors.Default, Cursors.Hand);
 
-            MessageBox.Show("고객명변경 성공", "고객명변경");
+            if (succeeded) { MessageBox.Show("고객명변경 성공", "고객명변경"); }
 
+            // The calling screen reloads its list, so it shows the changed customers.
+            if (mCustData1 != null) { mCustData1.SelectCustReload(); }
+            else if (mCustData2 != null) { mCustData2.SelectCustReload(); }
+            else if (mCustData3 != null) { mCustData3.SelectCustReload(); }
+            else if (mCustData4 != null) { mCustData4.SelectCustReload(); }
+            else if (mCustData5 != null) { mCustData5.SelectCustReload(); }
+            else if (mCustData6 != null) { mCustData6.SelectCustReload(); }
             // Closes the dialog. The form cannot be shown again after this.
             this.Dispose();
         }

@@ -15,8 +15,7 @@ using Microsoft.Win32.SafeHandles;
 using System.Security.Permissions;
 using System.Web;
 using CustEx.Common;
-using CustEx.Common.Commons;
-using CustEx.Common.Controls;
+using static CustEx.Common.Commons;
 using CommonProg;
 
 namespace CustEx
@@ -194,6 +193,7 @@ namespace CustEx
             // timer
             // 
             this.timer.Interval = 50;
+            this.timer.Tick += new System.EventHandler(this.timer_Tick);
             // 
             // imgHeight
             // 

@@ -1,6 +1,5 @@
 namespace PelneTra
 {
-    using PulseButton;
     using System;
     using System.Collections;
     using System.ComponentModel;

@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
 
-using CommonUtil;
 using PulseButton;
 
 namespace PelneTra
@@ -26,8 +25,8 @@ namespace PelneTra
         private ComboBox ddlSearchHead;
         #endregion
 
-        public UserInfo mUserInfo;
-        public ShareInfo mShareInfo;
+        public CommonUtil.UserInfo mUserInfo;
+        public CommonUtil.ShareInfo mShareInfo;
         public SmsReject mSmsReject;
 
         protected override void Dispose(bool disposing)
@@ -171,13 +170,13 @@ namespace PelneTra
             
         }
 
-        public void DisplayLoad(SmsReject pSmsReject, UserInfo pUserInfo, ShareInfo pShareInfo)
+        public void DisplayLoad(SmsReject pSmsReject, CommonUtil.UserInfo pUserInfo, CommonUtil.ShareInfo pShareInfo)
         {
             mSmsReject = pSmsReject;
             mUserInfo = pUserInfo;
             mShareInfo = pShareInfo;
 
-            ddlSearchType.DataSource = CommonUtil.CommonUtil.GetSearchRejectType();
+            ddlSearchType.DataSource = CommonUtil.GetSearchRejectType();
             ddlSearchType.DisplayMember = "LName";//"콤보박스의 항목 중에서 Display 될 column 의 이름 
             ddlSearchType.ValueMember = "SName";//"콤보박스의 항목 중에서 Value값으로 반환될 column 의 이름
 
@@ -202,7 +201,7 @@ namespace PelneTra
 
         public void GetHeadList(string pHeadID)
         {
-            DataTable dt = CommonUtil.CommonUtil.GetBranchList("", mUserInfo.mUnionID, mUserInfo.mUserID, "H");
+            DataTable dt = CommonUtil.GetBranchList("", mUserInfo.mUnionID, mUserInfo.mUserID, "H");
             ddlSearchHead.DisplayMember = "name";//"콤보박스의 항목 중에서 Display 될 column 의 이름 
             ddlSearchHead.ValueMember = "value";//"콤보박스의 항목 중에서 Value값으로 반환될 column 의 이름
             ddlSearchHead.DataSource = dt;
@@ -224,7 +223,7 @@ namespace PelneTra
 
         public void GetBranchList(string pBranchID, string pVal)
         {
-            DataTable dt = CommonUtil.CommonUtil.GetBranchList(ddlSearchHead.SelectedValue.ToString(), mUserInfo.mUnionID, mUserInfo.mUserID, "B");
+            DataTable dt = CommonUtil.GetBranchList(ddlSearchHead.SelectedValue.ToString(), mUserInfo.mUnionID, mUserInfo.mUserID, "B");
             ddlSearchBranch.DisplayMember = "name";//"콤보박스의 항목 중에서 Display 될 column 의 이름 
             ddlSearchBranch.ValueMember = "value";//"콤보박스의 항목 중에서 Value값으로 반환될 column 의 이름
             ddlSearchBranch.DataSource = dt;

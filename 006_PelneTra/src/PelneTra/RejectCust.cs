@@ -30,7 +30,7 @@ namespace PelneTra
             mShareInfo = pShareInfo;
             // Start date is seven days before today, so a load on the 10th shows the 3rd. The end
             // picker keeps its default value.
-            dateStartDay.Text = DateTime.Now.Date.AddDays(-7).ToString();
+            dateStartDay.Text = DateTime.Now.Date.AddDays(-7).ToShortDateString();
             ddlSearchDate.DataSource = CommonUtil.GetSearchDuration();
             ddlSearchDate.DisplayMember = "LName";
             ddlSearchDate.ValueMember = "SName";

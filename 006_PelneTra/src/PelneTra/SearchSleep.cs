@@ -2,34 +2,42 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 
-using CommonUtil;
-
 namespace PelneTra
 {
     public partial class SearchSleep : UserControl
     {
-        public UserInfo mUserInfo = null;
-        public ShareInfo mShareInfo = null;
+        public CommonUtil.UserInfo mUserInfo = null;
+        public CommonUtil.ShareInfo mShareInfo = null;
         public SmsSend mSmsSend = null;
+        private string mSearchCode = "SleepTab4";
 
         public SearchSleep()
         {
             InitializeComponent();
         }
 
-        public void DisplayLoad(SmsSend pSmsSend, UserInfo pUserInfo, ShareInfo pShareInfo)
+        /// <summary>
+        /// 같은 화면의 다른 검색탭: 탭코드와 조건문구만 다르다.
+        /// </summary>
+        protected SearchSleep(string pSearchCode, string pCondition) : this()
+        {
+            mSearchCode = pSearchCode;
+            label4.Text = pCondition;
+        }
+
+        public void DisplayLoad(SmsSend pSmsSend, CommonUtil.UserInfo pUserInfo, CommonUtil.ShareInfo pShareInfo)
         {
             mSmsSend = pSmsSend;
             mUserInfo = pUserInfo;
             mShareInfo = pShareInfo;
 
-            dateStartDay.Text = DateTime.Now.Date.AddDays(-7).ToString();
+            dateStartDay.Text = DateTime.Now.Date.AddDays(-7).ToShortDateString();
 
-            ddlPeriodDate.DataSource = CommonUtil.CommonUtil.GetSearchDayDuration();
+            ddlPeriodDate.DataSource = CommonUtil.GetSearchDayDuration();
             ddlPeriodDate.DisplayMember = "LName";
             ddlPeriodDate.ValueMember = "SName";
 
-            // ShareInfo wins over UserInfo for the initial head and branch, but mUserInfo is still
+            // CommonUtil.ShareInfo wins over CommonUtil.UserInfo for the initial head and branch, but mUserInfo is still
             // read by every list load, so it must be set either way.
             if (mShareInfo != null)
             {
@@ -49,7 +57,7 @@ namespace PelneTra
         /// </summary>
         public void GetHeadList(string pHeadID)
         {
-            DataTable dt = CommonUtil.CommonUtil.GetBranchList("", mUserInfo.mUnionID, mUserInfo.mUserID, "H");
+            DataTable dt = CommonUtil.GetBranchList("", mUserInfo.mUnionID, mUserInfo.mUserID, "H");
 
             ddlSearchHead.DisplayMember = "name";
             ddlSearchHead.ValueMember = "value";
@@ -73,7 +81,7 @@ namespace PelneTra
         {
             // Precondition: the head combo must have a selection, because its value picks which
             // branches load.
-            DataTable dt = CommonUtil.CommonUtil.GetBranchList(ddlSearchHead.SelectedValue.ToString(), mUserInfo.mUnionID, mUserInfo.mUserID, "B");
+            DataTable dt = CommonUtil.GetBranchList(ddlSearchHead.SelectedValue.ToString(), mUserInfo.mUnionID, mUserInfo.mUserID, "B");
 
             ddlSearchBranch.DisplayMember = "name";
             ddlSearchBranch.ValueMember = "value";
@@ -235,8 +243,8 @@ namespace PelneTra
             dateStartDay.Enabled = blnStatus;
             dateEndDay.Enabled = blnStatus;
             dateStartDay.Focus();
-            dateEndDay.Text = DateTime.Now.Date.ToString();
-            dateStartDay.Text = CommonUtil.CommonUtil.GetSearchStartDate(ddlPeriodDate.SelectedValue.ToString());
+            dateEndDay.Text = DateTime.Now.Date.ToShortDateString();
+            dateStartDay.Text = CommonUtil.GetSearchStartDate(ddlPeriodDate.SelectedValue.ToString());
         }
 
         private void btnSearch_Click(object sender, EventArgs e)
@@ -259,7 +267,7 @@ namespace PelneTra
             // Stays disabled until SearchCustFinish runs.
             btnSearch.Enabled = false;
 
-            string strSearchDay = "SleepTab4";
+            string strSearchDay = mSearchCode;
             string strStartDay = dateStartDay.Text;
             string strEndDay = dateEndDay.Text;
 

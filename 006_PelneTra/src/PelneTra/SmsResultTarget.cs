@@ -212,6 +212,7 @@ namespace PelneTra
                 catch (Exception)
                 {
                     MessageBox.Show("고객파일다운이 실패되었습니다", "파일다운");
+                    mFile = "";
                 }
             }
             else if (thread_mode == "delete")
@@ -292,7 +293,8 @@ namespace PelneTra
             }
             else if (thread_mode == "excel")
             {
-                MessageBox.Show("엑셀다운성공", "엑셀다운");
+                if (mFile != "")
+                    MessageBox.Show("엑셀다운성공", "엑셀다운");
             }
             else if (thread_mode == "delete")
             {
@@ -338,6 +340,7 @@ namespace PelneTra
         void btnMode(Boolean pMode, Cursor pCursor, Cursor bCursor)
         {
             this.btnExcel.Enabled = pMode;
+            this.btnSearch.Enabled = pMode;
             this.Cursor = pCursor;
         }
 
@@ -357,6 +360,10 @@ namespace PelneTra
         #region 문자전송 조회
         private void SearchMsgResult()
         {
+            if (this.bw_search.IsBusy)
+            {
+                return;
+            }
 
             mFindType = ddlSearchType.SelectedValue.ToString(); ;
             mFindVal = txtSearchVal.Text;
@@ -474,9 +481,8 @@ namespace PelneTra
         {
             string path = "C:\\";
 
-            // The default name takes the first 10 characters of today's date text in the current
-            // culture, which is the full date for a yyyy-MM-dd pattern.
-            string fileName = path + "전송결과상세_" + DateTime.Now.Date.ToString().Substring(0, 10) + ".csv";
+            // The default name carries today's date as yyyy-MM-dd.
+            string fileName = path + "전송결과상세_" + DateTime.Now.ToString("yyyy-MM-dd") + ".csv";
 
             SaveFileDialog saveFileDialog = new SaveFileDialog();
             saveFile.Filter = "MS CSV(*.csv)|*.csv|All Files(*.*)|*.*";
@@ -488,11 +494,11 @@ namespace PelneTra
             {
                 mFile = saveFile.FileName;
 
-                thread_mode = "excel";
                 this.btnMode(false, Cursors.WaitCursor, Cursors.WaitCursor);
                 // If not busy then start the asyc operation
                 if (!bw_search.IsBusy)
                 {
+                    thread_mode = "excel";
                     bw_search.RunWorkerAsync();
                 }
             }
@@ -706,12 +712,12 @@ namespace PelneTra
                 this.sDataTable = GetSelectData();
                 if (this.sDataTable.Rows.Count > 0)
                 {
-                    thread_mode = "delete";
                     this.btnMode(false, Cursors.WaitCursor, Cursors.WaitCursor);
 
                     // If not busy then start the asyc operation
                     if (!bw_search.IsBusy)
                     {
+                        thread_mode = "delete";
                         bw_search.RunWorkerAsync();
                     }
                 }
@@ -728,7 +734,6 @@ namespace PelneTra
         /// </summary>
         public void SelectCustReload()
         {
-            thread_mode = "search";
             dataList.Refresh();
             this.btnMode(false, Cursors.WaitCursor, Cursors.WaitCursor);
 
@@ -736,6 +741,7 @@ namespace PelneTra
             // If not busy then start the asyc operation
             if (!this.bw_search.IsBusy)
             {
+                thread_mode = "search";
                 this.bw_search.RunWorkerAsync();
             }
         }

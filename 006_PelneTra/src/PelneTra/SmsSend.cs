@@ -1042,10 +1042,11 @@ namespace PelneTra
 
         public void GetBranchNumList(string pBranchID)
         {
-            // An empty result leaves the sender drop-down bound to an empty list.
+            // The first row is the "선택" placeholder, which never copies a value into the sender box.
             System.Data.DataTable dataTable = new System.Data.DataTable();
             dataTable.Columns.Add("name", typeof(string));
             dataTable.Columns.Add("value", typeof(string));
+            dataTable.Rows.Add("선택", "");
             DataSet dataSet = new SmsMsgBiz().GetBranchNumList(pBranchID, this.mUserInfo.mUnionID);
             if (dataSet.Tables[0] != null && dataSet.Tables[0].Rows.Count > 0)
             {
@@ -1354,6 +1355,7 @@ namespace PelneTra
                     catch (Exception ex)
                     {
                         MessageBox.Show(ex.ToString());
+                        this.mResultCnt = "fail";
                     }
                 }
             }
@@ -1451,8 +1453,8 @@ namespace PelneTra
                 this.Cursor = Cursors.Arrow;
             }
             // The fee is reloaded after every run, including file loads, for whatever branch the
-            // last search or send left in mSearchBranch.
-            this.GetSmsFee(this.mSearchBranch);
+            // last search or send left in mSearchBranch, or the user's own branch when none.
+            this.GetSmsFee(this.mSearchBranch == "" ? this.mUserInfo.mBranchID : this.mSearchBranch);
             this.pictureLoading.Visible = false;
             this.btnMode(true, Cursors.Default, Cursors.Hand);
             // Every search panel is told the run has finished, whatever the mode.
@@ -1612,10 +1614,11 @@ namespace PelneTra
         public static bool Export2Excel(string excel_file, ProgressBar prog)
         {
             bool result;
+            Microsoft.Office.Interop.Excel.ApplicationClass applicationClass = null;
             try
             {
                 object missing = Type.Missing;
-                Microsoft.Office.Interop.Excel.ApplicationClass applicationClass = new Microsoft.Office.Interop.Excel.ApplicationClass();
+                applicationClass = new Microsoft.Office.Interop.Excel.ApplicationClass();
                 Microsoft.Office.Interop.Excel.Workbooks workbooks = applicationClass.Workbooks;
                 Microsoft.Office.Interop.Excel.Workbook workbook = workbooks.Add(missing);
                 Microsoft.Office.Interop.Excel.Sheets sheets = workbook.Worksheets;
@@ -1633,19 +1636,25 @@ namespace PelneTra
                 workbook.SaveAs(excel_file, Microsoft.Office.Interop.Excel.XlFileFormat.xlWorkbookNormal, missing, missing, missing, missing, Microsoft.Office.Interop.Excel.XlSaveAsAccessMode.xlNoChange, missing, missing, missing, missing, missing);
                 applicationClass.Quit();
                 // COM objects are released in the reverse order they were obtained, after Quit.
-                Marshal.ReleaseComObject(range2);
-                Marshal.ReleaseComObject(range);
-                Marshal.ReleaseComObject(worksheet);
-                Marshal.ReleaseComObject(sheets);
-                Marshal.ReleaseComObject(workbook);
-                Marshal.ReleaseComObject(workbooks);
-                Marshal.ReleaseComObject(applicationClass);
+                foreach (object comObject in new object[] { range2, range, worksheet, sheets, workbook, workbooks, applicationClass })
+                {
+                    if (Marshal.IsComObject(comObject))
+                    {
+                        Marshal.ReleaseComObject(comObject);
+                    }
+                }
+                applicationClass = null;
                 result = true;
             }
-            catch (Exception ex)
+            catch (Exception)
             {
+                // A failure still ends the application that was started.
+                if (applicationClass != null)
+                {
+                    applicationClass.Quit();
+                }
                 GC.Collect();
-                throw ex;
+                result = false;
             }
             return result;
         }

@@ -1,4 +1,4 @@
-using System;
+﻿using System;
 using System.Text;
 using System.EnterpriseServices;
 using System.Runtime.InteropServices;
@@ -250,6 +250,32 @@ namespace Client.MngComn
 
         }
 
+        //로그인 확인 : RESULT 가 "" 이면 로그인, 아니면 거부 사유. 서버에 연결하지 못하면 null
+        public static System.Data.DataTable CheckLogin(string pId, string pPw)
+        {
+            StringBuilder param1 = null;
+
+            param1 = new StringBuilder("");
+
+            param1.AppendFormat("UserID,string,{0}|", pId);
+            param1.AppendFormat("UserPW,string,{0}|", pPw);
+            param1.AppendFormat("result,string,{0}|", "");
+
+            CS_Comn_Biz CBiz = new CS_Comn_Biz();
+
+            try
+            {
+                System.Data.DataSet dataD = CBiz.Comn_NTx_DataSet("sp_cmm_getLoginInfo", "INT_Main",
+                    param1.ToString(), 0, "", pId);
+
+                return dataD.Tables[0];
+            }
+            catch (System.Net.WebException)
+            {
+                return null;
+            }
+        }
+
         public static bool GetLoginInfo(string pProcess, IntPtr pHandle)
         {
             bool result = false;
@@ -281,6 +307,15 @@ namespace Client.MngComn
         public static string GetServerAddress()
         {
             StringBuilder aux = new StringBuilder();
+            StringBuilder server = new StringBuilder(255);
+
+            //작업서버 주소가 있으면 그 주소
+            GetPrivateProfileString("TEST", "URL_SERVER", "", server, server.Capacity, Directory.GetCurrentDirectory() + "\\Dorrivel.ini");
+
+            if (server.ToString() != "")
+            {
+                return server.ToString();
+            }
 
             GetPrivateProfileString("TEST", "URL_PRODUCTION", "", aux, aux.Capacity, Directory.GetCurrentDirectory() + "\\Dorrivel.ini");
 

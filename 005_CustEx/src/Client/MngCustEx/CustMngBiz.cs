@@ -1,6 +1,6 @@
 #pragma warning disable 1591
 
-namespace Client.MngCustEx {
+namespace CustEx {
     using System;
     using System.Web.Services;
     using System.Web.Services.Protocols;
@@ -44,12 +44,12 @@ namespace Client.MngCustEx {
         /// any error.
         /// </summary>
         private void OnGetPlaceListOperationCompleted(object arg) {
-            if ((this.ci != null)) {
+            if ((this.GetPlaceListCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // Results, Error, Cancelled and UserState are passed through unchanged. A failed
                 // or cancelled call still reaches ci, so Error and Cancelled must be checked
                 // before the result is used.
-                this.ci(this, new GetPlaceListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GetPlaceListCompleted(this, new GetPlaceListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -162,10 +162,10 @@ namespace Client.MngCustEx {
         /// When cj is null the result and any error are discarded.
         /// </summary>
         private void OnSelectCorpOrderOperationCompleted(object arg) {
-            if ((this.cj != null)) {
+            if ((this.SelectCorpOrderCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // Error and Cancelled travel with the result; a failed call still reaches cj.
-                this.cj(this, new SelectCorpOrderCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.SelectCorpOrderCompleted(this, new SelectCorpOrderCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -244,9 +244,9 @@ namespace Client.MngCustEx {
         /// When ck is null the reply and any error are dropped.
         /// </summary>
         private void OnBulkSmsDenyOperationCompleted(object arg) {
-            if ((this.ck != null)) {
+            if ((this.BulkSmsDenyCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ck(this, new BulkSmsDenyCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.BulkSmsDenyCompleted(this, new BulkSmsDenyCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -315,9 +315,9 @@ namespace Client.MngCustEx {
         /// When cl is null the outcome, errors included, is not reported anywhere.
         /// </summary>
         private void OnBulkCustDataClearOperationCompleted(object arg) {
-            if ((this.cl != null)) {
+            if ((this.BulkCustDataClearCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.cl(this, new BulkCustDataClearCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.BulkCustDataClearCompleted(this, new BulkCustDataClearCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -385,9 +385,9 @@ namespace Client.MngCustEx {
         /// When cm is null the reply is discarded.
         /// </summary>
         private void OnBulkCustDataAddOperationCompleted(object arg) {
-            if ((this.cm != null)) {
+            if ((this.BulkCustDataAddCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.cm(this, new BulkCustDataAddCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.BulkCustDataAddCompleted(this, new BulkCustDataAddCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -462,9 +462,9 @@ namespace Client.MngCustEx {
         /// When cn is null the outcome is dropped.
         /// </summary>
         private void OnUpdateCustScriptRegsOperationCompleted(object arg) {
-            if ((this.cn != null)) {
+            if ((this.UpdateCustScriptRegsCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.cn(this, new UpdateCustScriptRegsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.UpdateCustScriptRegsCompleted(this, new UpdateCustScriptRegsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -529,9 +529,9 @@ namespace Client.MngCustEx {
         /// When co is null the outcome is not reported.
         /// </summary>
         private void OnUpdateCustMileageBulkOperationCompleted(object arg) {
-            if ((this.co != null)) {
+            if ((this.UpdateCustMileageBulkCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.co(this, new UpdateCustMileageBulkCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.UpdateCustMileageBulkCompleted(this, new UpdateCustMileageBulkCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -593,9 +593,9 @@ namespace Client.MngCustEx {
         /// When cp is null the reply and any error are lost.
         /// </summary>
         private void OnUpdateCustFeeBulkOperationCompleted(object arg) {
-            if ((this.cp != null)) {
+            if ((this.UpdateCustFeeBulkCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.cp(this, new UpdateCustFeeBulkCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.UpdateCustFeeBulkCompleted(this, new UpdateCustFeeBulkCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -663,9 +663,9 @@ namespace Client.MngCustEx {
         /// When cq is null the outcome is dropped.
         /// </summary>
         private void OnUpdateCustAuthOperationCompleted(object arg) {
-            if ((this.cq != null)) {
+            if ((this.UpdateCustAuthCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.cq(this, new UpdateCustAuthCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.UpdateCustAuthCompleted(this, new UpdateCustAuthCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -740,9 +740,9 @@ namespace Client.MngCustEx {
         /// When cr is null the DataSet and any error are discarded.
         /// </summary>
         private void OnSelectAreaCustListOperationCompleted(object arg) {
-            if ((this.cr != null)) {
+            if ((this.SelectAreaCustListCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.cr(this, new SelectAreaCustListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.SelectAreaCustListCompleted(this, new SelectAreaCustListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -816,9 +816,9 @@ namespace Client.MngCustEx {
         /// When cs is null the result and any error are dropped.
         /// </summary>
         private void OnSelectMileageWithdrawOperationCompleted(object arg) {
-            if ((this.cs != null)) {
+            if ((this.SelectMileageWithdrawCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.cs(this, new SelectMileageWithdrawCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.SelectMileageWithdrawCompleted(this, new SelectMileageWithdrawCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
     }

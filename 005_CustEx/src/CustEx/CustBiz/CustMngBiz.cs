@@ -1,4 +1,4 @@
-namespace CustEx.CustBiz {
+namespace CustEx {
     using System.Data;
     using System.Web.Services;
     using System.Web.Services.Protocols;

@@ -1,6 +1,6 @@
 #pragma warning disable 1591
 
-namespace CustEx.CustMngBiz {
+namespace CustEx {
     using System;
     using System.Web.Services;
     using System.Web.Services.Protocols;
@@ -89,9 +89,9 @@ namespace CustEx.CustMngBiz {
         /// value.
         /// </summary>
         private void OnGetCustInfoOperationCompleted(object arg) {
-            if ((this.au != null)) {
+            if ((this.GetCustInfoCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.au(this, new GetCustInfoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GetCustInfoCompleted(this, new GetCustInfoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -140,9 +140,9 @@ namespace CustEx.CustMngBiz {
         }
         
         private void OnGetCustNumOperationCompleted(object arg) {
-            if ((this.av != null)) {
+            if ((this.GetCustNumCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.av(this, new GetCustNumCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GetCustNumCompleted(this, new GetCustNumCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -222,9 +222,9 @@ namespace CustEx.CustMngBiz {
         }
         
         private void OnSaveCustNumOperationCompleted(object arg) {
-            if ((this.aw != null)) {
+            if ((this.SaveCustNumCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.aw(this, new SaveCustNumCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.SaveCustNumCompleted(this, new SaveCustNumCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -268,9 +268,9 @@ namespace CustEx.CustMngBiz {
         }
         
         private void OnGetCustNumUniteOperationCompleted(object arg) {
-            if ((this.ax != null)) {
+            if ((this.GetCustNumUniteCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ax(this, new GetCustNumUniteCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GetCustNumUniteCompleted(this, new GetCustNumUniteCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -331,9 +331,9 @@ namespace CustEx.CustMngBiz {
         }
         
         private void OnSaveCustNumUniteOperationCompleted(object arg) {
-            if ((this.ay != null)) {
+            if ((this.SaveCustNumUniteCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ay(this, new SaveCustNumUniteCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.SaveCustNumUniteCompleted(this, new SaveCustNumUniteCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -378,9 +378,9 @@ namespace CustEx.CustMngBiz {
         }
         
         private void OnSearchDriverOperationCompleted(object arg) {
-            if ((this.az != null)) {
+            if ((this.SearchDriverCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.az(this, new SearchDriverCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.SearchDriverCompleted(this, new SearchDriverCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -424,9 +424,9 @@ namespace CustEx.CustMngBiz {
         }
         
         private void OnGetCustBadOperationCompleted(object arg) {
-            if ((this.ba != null)) {
+            if ((this.GetCustBadCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ba(this, new GetCustBadCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GetCustBadCompleted(this, new GetCustBadCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -502,9 +502,9 @@ namespace CustEx.CustMngBiz {
         }
         
         private void OnSaveCustBadDriverOperationCompleted(object arg) {
-            if ((this.bb != null)) {
+            if ((this.SaveCustBadDriverCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bb(this, new SaveCustBadDriverCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.SaveCustBadDriverCompleted(this, new SaveCustBadDriverCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -558,9 +558,9 @@ namespace CustEx.CustMngBiz {
         }
         
         private void OnInsertCustBadDriverOperationCompleted(object arg) {
-            if ((this.bc != null)) {
+            if ((this.InsertCustBadDriverCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bc(this, new InsertCustBadDriverCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.InsertCustBadDriverCompleted(this, new InsertCustBadDriverCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -610,9 +610,9 @@ namespace CustEx.CustMngBiz {
         }
         
         private void OnDeleteCustBadDriverOperationCompleted(object arg) {
-            if ((this.bd != null)) {
+            if ((this.DeleteCustBadDriverCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.bd(this, new DeleteCustBadDriverCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.DeleteCustBadDriverCompleted(this, new DeleteCustBadDriverCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         

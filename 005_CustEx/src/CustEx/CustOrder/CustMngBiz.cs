@@ -1,4 +1,4 @@
-namespace CustEx.CustOrder {
+namespace CustEx {
     using System;
     using System.Web.Services;
     using System.Web.Services.Protocols;
@@ -77,11 +77,11 @@ namespace CustEx.CustOrder {
         private void OnGetBranchGroupOperationCompleted(object arg) {
             // When this member is null, the completion arguments are never built, and the result
             // or any Error is dropped without notice.
-            if ((this.aj != null)) {
+            if ((this.GetBranchGroupCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
                 // Error and Cancelled are passed through unchanged, so a failed call still reaches
                 // this point. It does not throw here.
-                this.aj(this, new GetBranchGroupCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GetBranchGroupCompleted(this, new GetBranchGroupCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -150,9 +150,9 @@ namespace CustEx.CustOrder {
         }
         
         private void OnSaveBranchGroupOperationCompleted(object arg) {
-            if ((this.ak != null)) {
+            if ((this.SaveBranchGroupCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ak(this, new SaveBranchGroupCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.SaveBranchGroupCompleted(this, new SaveBranchGroupCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -211,9 +211,9 @@ namespace CustEx.CustOrder {
         }
         
         private void OnSaveCustGroupBulkOperationCompleted(object arg) {
-            if ((this.al != null)) {
+            if ((this.SaveCustGroupBulkCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.al(this, new SaveCustGroupBulkCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.SaveCustGroupBulkCompleted(this, new SaveCustGroupBulkCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -271,9 +271,9 @@ namespace CustEx.CustOrder {
         }
         
         private void OnSaveCustNameBulkOperationCompleted(object arg) {
-            if ((this.am != null)) {
+            if ((this.SaveCustNameBulkCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.am(this, new SaveCustNameBulkCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.SaveCustNameBulkCompleted(this, new SaveCustNameBulkCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -310,9 +310,9 @@ namespace CustEx.CustOrder {
         }
         
         private void OnGetSmsFeeOperationCompleted(object arg) {
-            if ((this.an != null)) {
+            if ((this.GetSmsFeeCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.an(this, new GetSmsFeeCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GetSmsFeeCompleted(this, new GetSmsFeeCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -354,9 +354,9 @@ namespace CustEx.CustOrder {
         }
         
         private void OnGetMileageInfoOperationCompleted(object arg) {
-            if ((this.ao != null)) {
+            if ((this.GetMileageInfoCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ao(this, new GetMileageInfoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GetMileageInfoCompleted(this, new GetMileageInfoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -394,9 +394,9 @@ namespace CustEx.CustOrder {
         }
         
         private void OnGetCodeListOperationCompleted(object arg) {
-            if ((this.ap != null)) {
+            if ((this.GetCodeListCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ap(this, new GetCodeListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.GetCodeListCompleted(this, new GetCodeListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -576,9 +576,9 @@ namespace CustEx.CustOrder {
         private void OnSelectCustOperationCompleted(object arg) {
             // When this member is null, the search result and any error are dropped without
             // notice.
-            if ((this.aq != null)) {
+            if ((this.SelectCustCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.aq(this, new SelectCustCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.SelectCustCompleted(this, new SelectCustCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -670,9 +670,9 @@ namespace CustEx.CustOrder {
         }
         
         private void OnSelectCustCallOperationCompleted(object arg) {
-            if ((this.ar != null)) {
+            if ((this.SelectCustCallCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.ar(this, new SelectCustCallCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.SelectCustCallCompleted(this, new SelectCustCallCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
         
@@ -764,9 +764,9 @@ namespace CustEx.CustOrder {
         private void OnSelectCustOrderSumOperationCompleted(object arg) {
             // When this member is null, the summary result and any error are dropped without
             // notice.
-            if ((this.at != null)) {
+            if ((this.SelectCustOrderSumCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.at(this, new SelectCustOrderSumCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.SelectCustOrderSumCompleted(this, new SelectCustOrderSumCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
     }

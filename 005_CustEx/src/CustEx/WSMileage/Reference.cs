@@ -1,4 +1,4 @@
-namespace CustEx.WSMileage {
+namespace CustEx {
     
     
     /// <remarks/>

@@ -1,4 +1,4 @@
-namespace CustEx.WSScripts {
+namespace CustEx {
     
     
     /// <remarks/>

@@ -1,4 +1,4 @@
-namespace CustEx.WSUpload {
+namespace CustEx {
     
     
     /// <remarks/>

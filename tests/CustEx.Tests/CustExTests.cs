@@ -1,0 +1,237 @@
+using System;
+using System.Data;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Text;
+using System.Windows.Forms;
+using CustEx.Common;
+using CustEx.Properties;
+using Tests;
+using Xunit;
+
+namespace CustEx.Tests
+{
+    public class CustExTests : IClassFixture<Backend>
+    {
+        static CustMain MainFor(string id, string pw)
+        {
+            CustMain main = new CustMain();
+            main.SaveCustInit(Commons.CheckLogin(id, pw), null);
+            main.Show();
+            return main;
+        }
+
+        static string Cell(ListView list, ListViewItem item, string column)
+        {
+            return item.SubItems[list.Columns.IndexOfKey(column)].Text;
+        }
+
+        // Job 1 and the first half of job 5: the order-taking stand-in hands over "id pw", the busy box
+        // gives way to the main window with the user in its title, and closing that window ends the loop.
+        [Fact]
+        public void LoginOpensMainWindowAndClosingItEndsTheProgram()
+        {
+            Environment.SetEnvironmentVariable("ORDER_LOGIN", "admin 1234");
+            Ui.Run(ui =>
+            {
+                CustInit init = new CustInit();
+                string title = null;
+                bool initHidden = false;
+                Timer t = new Timer { Interval = 100 };
+                t.Tick += delegate
+                {
+                    if (init.mCustMain == null || !init.mCustMain.Visible || title != null) return;
+                    title = init.mCustMain.Text;
+                    initHidden = !init.Visible;
+                    init.mCustMain.Close();
+                };
+                t.Start();
+                Application.Run(init);
+                t.Dispose();
+
+                Assert.Equal("고객관리프로그램 (강남지사 - 관리자)", title);
+                Assert.True(initHidden);
+                Assert.True(init.IsDisposed);
+            });
+        }
+
+        [Fact]
+        public void WrongPasswordShowsTheRefusal()
+        {
+            Environment.SetEnvironmentVariable("ORDER_LOGIN", "admin 9999");
+            Ui.Run(ui =>
+            {
+                CustInit init = new CustInit();
+                Application.Run(init);
+                Assert.Null(init.mCustMain);
+                Assert.Contains("비밀번호가 일치하지 않습니다", ui.Messages);
+            });
+        }
+
+        [Fact]
+        public void NoHandOverGivesLoadFailure()
+        {
+            Environment.SetEnvironmentVariable("ORDER_LOGIN", null);
+            Ui.Run(ui =>
+            {
+                CustInit init = new CustInit();
+                Assert.True(init.IsDisposed);
+                Assert.Equal(new[] { "[로드실패]주문접수CS로그인해주십시오" }, ui.Messages);
+            });
+        }
+
+        // Job 2: every list screen of the main window loads its list for the user's branch.
+        [Fact]
+        public void EachListScreenLoadsTheUsersBranch()
+        {
+            Ui.Run(ui =>
+            {
+                CustMain main = MainFor("admin", "1234");
+                CustList[] screens = { main.custData1, main.custData2, main.custData3, main.custData4, main.custData5, main.custData6,
+                    main.custData7, main.custData8, main.custData9, main.custDataMileage, main.corpData1, main.place };
+                foreach (CustList screen in screens)
+                {
+                    ListView list = screen.GetListCust();
+                    Assert.True(list.Items.Count > 0, screen.GetType().Name);
+                    Assert.All(list.Items.Cast<ListViewItem>(), item => Assert.Equal("B001", Cell(list, item, "hiddenId")));
+                }
+                Assert.Contains(main.corpData1.GetListCust().Items.Cast<ListViewItem>(), i => Cell(main.corpData1.GetListCust(), i, "법인명") == "(주)한빛상사");
+                main.Dispose();
+            });
+        }
+
+        // Job 3: column settings from a screen: hide one column and move another up, save; the screen
+        // changes, and a new main window (after the settings are read again) shows the same layout.
+        [Fact]
+        public void ColumnSettingsChangeTheListAndPersist()
+        {
+            try
+            {
+                Ui.Run(ui =>
+                {
+                    CustMain main = MainFor("admin", "1234");
+                    Ui.Click(main.custData1, "컬럼설정");
+                    Config cfg = Ui.Open<Config>();
+                    ListBox view = Ui.Field<ListBox>(cfg, "viewList");
+                    MethodInfo onClick = typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance);
+
+                    view.SelectedIndex = view.Items.Cast<ItemSet>().ToList().FindIndex(i => i.Text == "지사명");
+                    onClick.Invoke(Ui.Field<Label>(cfg, "btnRight"), new object[] { EventArgs.Empty });
+                    view.ClearSelected();
+                    view.SelectedIndex = view.Items.Cast<ItemSet>().ToList().FindIndex(i => i.Text == "고객명");
+                    onClick.Invoke(Ui.Field<Label>(cfg, "btnUp"), new object[] { EventArgs.Empty });
+                    Ui.Field<Button>(cfg, "btnReg").PerformClick();
+
+                    foreach (ListView list in new[] { main.custData1.GetListCust(), LaterList() })
+                    {
+                        Assert.Equal(0, list.Columns["지사명"].Width);
+                        Assert.True(list.Columns.IndexOfKey("고객명") < list.Columns.IndexOfKey("고객번호"));
+                        Assert.True(list.Items.Count > 0);
+                    }
+                    main.Dispose();
+                });
+            }
+            finally
+            {
+                Settings.Default.CustData1 = "";
+                Settings.Default.Save();
+            }
+        }
+
+        static ListView LaterList()
+        {
+            Settings.Default.Reload();
+            return MainFor("admin", "1234").custData1.GetListCust();
+        }
+
+        // Job 4: export from a screen after the SMS check: a wrong code is refused, the right one writes
+        // the list to the chosen file.
+        [Fact]
+        public void ExportAsksForTheSmsCodeAndWritesTheList()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "custex-" + Guid.NewGuid().ToString("N") + ".xls");
+            try
+            {
+                Ui.Run(ui =>
+                {
+                    CustMain main = MainFor("user1", "1111");
+                    Ui.Click(main.custData1, "파일다운");
+                    Auth auth = Ui.Open<Auth>();
+                    Assert.Equal("010-3333-4444", auth.mValidMobileNum);
+                    TextBox num = Ui.Field<TextBox>(auth, "authNum");
+                    Button confirm = Ui.Field<Button>(auth, "btnConfirm");
+
+                    num.Text = auth.mValidNum == "000000" ? "111111" : "000000";
+                    confirm.PerformClick();
+                    Assert.Equal(new[] { "인증번호가 일치하지않습니다" }, ui.Messages);
+                    Assert.False(File.Exists(file));
+
+                    ui.SaveAs = file;
+                    num.Text = auth.mValidNum;
+                    confirm.PerformClick();
+                    Assert.Contains("파일다운이 완료되었습니다", ui.Messages);
+                    Assert.True(auth.IsDisposed);
+                    main.Dispose();
+                });
+                string[] lines = File.ReadAllLines(file, Encoding.GetEncoding("euc-kr"));
+                Assert.Contains("고객번호", lines[0].Split('\t'));
+                Assert.Contains(lines, l => l.Contains("010-9012-3456") && l.Contains("강동원"));
+                Assert.DoesNotContain(lines, l => l.Contains("김민수"));
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+
+        // Job 5, second half: a second start while one runs exits (the runtime is started under the name
+        // CustEx, as stubs/run/custex does).
+        [Fact]
+        public void SecondStartExits()
+        {
+            string dir = Path.GetDirectoryName(typeof(CustInit).Assembly.Location);
+            string runtime = Path.Combine(Path.GetTempPath(), "custex-" + Guid.NewGuid().ToString("N"), "CustEx");
+            Directory.CreateDirectory(Path.GetDirectoryName(runtime));
+            Process.Start("ln", "-fL \"" + Process.GetCurrentProcess().MainModule.FileName + "\" \"" + runtime + "\"").WaitForExit();
+            Assert.True(File.Exists(runtime));
+            Process first = null, second = null;
+            try
+            {
+                first = Start(runtime, dir);
+                for (int i = 0; i < 100 && Process.GetProcessesByName("CustEx").Length == 0; i++) System.Threading.Thread.Sleep(100);
+                System.Threading.Thread.Sleep(3000);
+                second = Start(runtime, dir);
+                Assert.True(second.WaitForExit(30000));
+                Assert.False(first.HasExited);
+            }
+            finally
+            {
+                foreach (Process p in new[] { first, second })
+                    if (p != null && !p.HasExited) p.Kill();
+                Directory.Delete(Path.GetDirectoryName(runtime), true);
+            }
+        }
+
+        static Process Start(string runtime, string dir)
+        {
+            ProcessStartInfo psi = new ProcessStartInfo(runtime, "CustEx.exe") { WorkingDirectory = dir, UseShellExecute = false };
+            psi.EnvironmentVariables.Remove("ORDER_LOGIN");
+            return Process.Start(psi);
+        }
+
+        // The merged proxy: a DataSet call and a string call from different pieces reach the stand-in.
+        [Fact]
+        public void MergedProxyReachesTheBackEnd()
+        {
+            CustMngBiz biz = new CustMngBiz();
+            DataSet groups = biz.GetBranchGroup("B001", "1", "");
+            Assert.Contains(groups.Tables[0].Rows.Cast<DataRow>(), r => (string)r["NM"] == "VIP");
+
+            string[] work = biz.SaveMenuAuth("0", 1, "1", "C", "test", "user1", "B002").Split('^');
+            Assert.Equal("010-3333-4444", work[1]);
+            Assert.Equal(6, work[2].Length);
+        }
+    }
+}
