@@ -8,8 +8,13 @@ export LD_LIBRARY_PATH="$PWD/stubs/win32${LD_LIBRARY_PATH:+:$LD_LIBRARY_PATH}" M
 runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
 mkdir -p test-results
 status=0
-xvfb-run -a mono "$runner" $(ls tests/*/bin/Debug/*.Tests.dll) -noshadow -parallel none -xml test-results/results.xml \
-  | tee test-results/output.txt || status=$?
+: > test-results/output.txt
+# Each test assembly runs in a process of its own: WinForms under Mono keeps per-process state.
+for dll in tests/*/bin/Debug/*.Tests.dll; do
+  name=$(basename "$dll" .dll)
+  xvfb-run -a mono "$runner" "$dll" -noshadow -parallel none -xml "test-results/$name.xml" \
+    | tee -a test-results/output.txt || status=$?
+done
 awk '/Total: [0-9]+/ { for (i = 1; i < NF; i++) { if ($i == "Total:") t += $(i+1); if ($i == "Failed:" || $i == "Errors:") f += $(i+1) } }
   END { printf "tests: %d passed, %d failed\n", t - f, f }' test-results/output.txt
 exit $status

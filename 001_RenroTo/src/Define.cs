@@ -35,11 +35,11 @@ namespace RenroTo
 		// server, from [SERVER] in the settings file
 		public static string SERVER_IP
 		{
-			get { return GetSetting("IP", "127.0.0.1"); }
+			get { return GetSetting("IP", ""); }
 		}
 		public static int SERVER_PORT
 		{
-			get { return Convert.ToInt32(GetSetting("PORT", "9090")); }
+			get { return Convert.ToInt32(GetSetting("PORT", "0")); }
 		}
 
 		private static string GetSetting(string key, string def)

@@ -6,6 +6,12 @@ export LD_LIBRARY_PATH="$ROOT/stubs/win32${LD_LIBRARY_PATH:+:$LD_LIBRARY_PATH}"
 export MONO_IOMAP=all
 BACKEND_PORT="${BACKEND_PORT:-8090}"
 
+# The programs are Korean: they run in the Korean culture (dates such as the yyMMdd that BadDriver builds
+# from its date picker's text). The locale is compiled once into a folder of its own.
+LOCPATH="${TMPDIR:-/tmp}/client-locale"
+[ -d "$LOCPATH/ko_KR.UTF-8" ] || { mkdir -p "$LOCPATH" && localedef -i ko_KR -f UTF-8 "$LOCPATH/ko_KR.UTF-8" 2>/dev/null; }
+export LOCPATH LANG=ko_KR.UTF-8
+
 ensure_built() {
   make -s -C "$ROOT/stubs/win32"
   [ -f "$1" ] || dotnet build "$ROOT/Client.sln" -nologo -v q

@@ -55,6 +55,7 @@ namespace CustExDialogs.Tests
                     CustMileageHis dialog = Open(main, "010-1234-5678");
                     ListView history = Ui.Field<ListView>(dialog, "listMileage");
                     Ui.Field<DateTimePicker>(dialog, "searchDay1").Value = new DateTime(2026, 1, 1);
+                    Ui.Field<DateTimePicker>(dialog, "searchDay2").Value = new DateTime(Math.Max(DateTime.Today.Ticks, new DateTime(2026, 12, 31).Ticks));
 
                     // Search by item: Enter in the value box starts it.
                     Ui.Field<ComboBox>(dialog, "searchItem").SelectedValue = "why";

@@ -20,48 +20,76 @@ namespace Tests
 
         public DriverTests(Backend backend) { this.backend = backend; }
 
-        // Runs Program.Main until it ends; closes each message box (recorded as "caption|text") and,
-        // once the main window is up, runs whileOpen on it and closes it.
-        static List<string> RunProgram(string login, Action<DriverMain> whileOpen = null)
+        // What one run of the program showed.
+        [Serializable]
+        public class Run
         {
-            Environment.SetEnvironmentVariable("ORDER_LOGIN", login);
-            List<string> boxes = new List<string>();
-            HashSet<Form> seen = new HashSet<Form>();
-            Exception error = null;
-            Thread ui = new Thread(() =>
+            public List<string> Boxes = new List<string>();
+            public string Title, Shown;
+            public bool Ended, BusyVisible;
+            public Size ClientSize, ControlSize;
+        }
+
+        // Runs Program.Main in a fresh application domain (as in a process of its own) until it ends:
+        // closes each message box (recorded as "caption|text") and, once the main window is up, records
+        // it, resizes it and closes it.
+        public class Runner : MarshalByRefObject
+        {
+            public Run Start(string login, string server)
             {
-                try { typeof(DriverMain).Assembly.EntryPoint.Invoke(null, null); }
-                catch (Exception e) { error = e; }
-            });
-            ui.SetApartmentState(ApartmentState.STA);
-            ui.Start();
-            DateTime end = DateTime.Now.AddSeconds(30);
-            while (ui.IsAlive && DateTime.Now < end)
-            {
-                Form[] forms;
-                try { forms = Application.OpenForms.Cast<Form>().ToArray(); }
-                catch (InvalidOperationException) { continue; }
-                System.IO.File.AppendAllText("/tmp/dbg.txt", DateTime.Now.ToString("ss.fff") + " " + string.Join(",", forms.Select(x => x.GetType().Name + ":" + x.IsHandleCreated + ":" + x.Visible)) + "\n");
-                foreach (Form f in forms.Where(x => !seen.Contains(x) && x.IsHandleCreated && x.Visible))
+                Client.MngComn.MngComn.mServerAddress = server;
+                Environment.SetEnvironmentVariable("ORDER_LOGIN", login);
+                Run run = new Run();
+                HashSet<Form> seen = new HashSet<Form>();
+                Thread ui = new Thread(() => typeof(DriverMain).Assembly.EntryPoint.Invoke(null, null));
+                ui.SetApartmentState(ApartmentState.STA);
+                ui.Start();
+                DateTime end = DateTime.Now.AddSeconds(30);
+                while (ui.IsAlive && DateTime.Now < end)
                 {
-                    if (f.GetType().Name == "MessageBoxForm")
+                    Form[] forms;
+                    try { forms = Application.OpenForms.Cast<Form>().ToArray(); }
+                    catch (InvalidOperationException) { continue; }
+                    foreach (Form f in forms.Where(x => !seen.Contains(x) && x.IsHandleCreated && x.Visible))
                     {
                         seen.Add(f);
-                        boxes.Add(f.Text + "|" + f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f));
+                        if (f.GetType().Name == "MessageBoxForm")
+                            run.Boxes.Add(f.Text + "|" + Field<string>(f, "msgbox_text"));
+                        else if (f is DriverMain)
+                            f.Invoke(new MethodInvoker(() => Record(run, (DriverMain)f)));
+                        else
+                            continue;
                         f.BeginInvoke(new MethodInvoker(f.Close));
                     }
-                    else if (f is DriverMain)
-                    {
-                        seen.Add(f);
-                        if (whileOpen != null) f.Invoke(whileOpen, f);
-                        f.BeginInvoke(new MethodInvoker(f.Close));
-                    }
+                    Thread.Sleep(100);
                 }
-                Thread.Sleep(100);
+                run.Ended = ui.Join(5000);
+                return run;
             }
-            Assert.False(ui.IsAlive, "the program did not end");
-            Assert.Null(error);
-            return boxes;
+
+            static void Record(Run run, DriverMain main)
+            {
+                run.Title = main.Text;
+                // Whether the busy box's window is on screen (Mono's own record of the window).
+                run.BusyVisible = (bool)typeof(Form).Assembly.GetType("System.Windows.Forms.XplatUI")
+                    .GetMethod("IsVisible", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, new object[] { Field<Form>(main, "mInit").Handle });
+                run.Shown = Field<DriverControl>(main, "driverInit").Controls[0].Text;
+                main.Size = new Size(1200, 900);
+                run.ClientSize = main.ClientSize;
+                run.ControlSize = Field<DriverControl>(main, "driverInit").Size;
+            }
+        }
+
+        Run RunProgram(string login, string server = null)
+        {
+            AppDomain domain = AppDomain.CreateDomain("Client.Driver", null,
+                new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory });
+            Runner runner = (Runner)domain.CreateInstanceAndUnwrap(typeof(Runner).Assembly.FullName, typeof(Runner).FullName);
+            Run run = runner.Start(login, server ?? backend.Url);
+            Assert.True(run.Ended, "the program did not end");
+            try { AppDomain.Unload(domain); }
+            catch (CannotUnloadAppDomainException) { }
+            return run;
         }
 
         static T Field<T>(object o, string name)
@@ -72,73 +100,51 @@ namespace Tests
         [Fact]
         public void HandedOverLogin_OpensMainWindowForThatUser_AndHidesBusyBox()
         {
-            string title = null, shown = null;
-            bool busyVisible = true;
-            List<string> boxes = RunProgram("admin 1234", main =>
-            {
-                title = main.Text;
-                busyVisible = Field<Form>(main, "mInit").Visible;
-                shown = Field<DriverControl>(main, "driverInit").Controls[0].Text;
-            });
-            Assert.Empty(boxes);
-            Assert.Equal("기사관리프로그램 (강남지사 - 관리자)", title);
-            Assert.False(busyVisible);
-            Assert.Contains("강남지사", shown);
-            Assert.Contains("관리자", shown);
+            Run run = RunProgram("admin 1234");
+            Assert.Empty(run.Boxes);
+            Assert.Equal("기사관리프로그램 (강남지사 - 관리자)", run.Title);
+            Assert.False(run.BusyVisible);
+            Assert.Contains("강남지사", run.Shown);
+            Assert.Contains("관리자", run.Shown);
         }
 
         [Fact]
         public void WrongPassword_ShowsBackendRefusal_AndEnds()
         {
-            Assert.Equal(new[] { "기사관리|비밀번호가 일치하지 않습니다" }, RunProgram("admin 9999"));
+            Run run = RunProgram("admin 9999");
+            Assert.Equal(new[] { "기사관리|비밀번호가 일치하지 않습니다" }, run.Boxes);
+            Assert.Null(run.Title);
         }
 
         [Fact]
         public void BackendUnreachable_ShowsLoginFailure_AndEnds()
         {
-            string server = Client.MngComn.MngComn.mServerAddress;
-            Client.MngComn.MngComn.mServerAddress = "http://127.0.0.1:1";
-            try
-            {
-                Assert.Equal(new[] { "기사관리|[로그인실패]주문접수CS로그인해주십시오" }, RunProgram("admin 1234"));
-            }
-            finally
-            {
-                Client.MngComn.MngComn.mServerAddress = server;
-            }
+            Assert.Equal(new[] { "기사관리|[로그인실패]주문접수CS로그인해주십시오" }, RunProgram("admin 1234", "http://127.0.0.1:1").Boxes);
         }
 
         [Fact]
         public void NoLoginHandedOver_ShowsLoadFailureOnce_AndEnds()
         {
-            Assert.Equal(new[] { "기사관리|[로드실패]주문접수CS로그인해주십시오" }, RunProgram(null));
+            Assert.Equal(new[] { "기사관리|[로드실패]주문접수CS로그인해주십시오" }, RunProgram(null).Boxes);
         }
 
         [Fact]
         public void PayloadWithoutSpace_AsksForLogin_AndEnds()
         {
-            Assert.Equal(new[] { "기사관리|주문접수CS로그인해주십시오-x" }, RunProgram("x"));
+            Assert.Equal(new[] { "기사관리|주문접수CS로그인해주십시오-x" }, RunProgram("x").Boxes);
         }
 
         [Fact]
         public void ResizedWindow_EmbeddedControlFollows_ClosedWindow_EndsProgram()
         {
-            Size client = Size.Empty, control = Size.Empty;
-            RunProgram("admin 1234", main =>
-            {
-                main.Size = new Size(1200, 900);
-                client = main.ClientSize;
-                control = Field<DriverControl>(main, "driverInit").Size;
-            });
-            Assert.Equal(client, control);
+            Run run = RunProgram("admin 1234");
+            Assert.Equal(run.ClientSize, run.ControlSize);
         }
 
         [Fact]
         public void LoginSplit_TakesIdAndPassword_IgnoresFurtherWords()
         {
-            string title = null;
-            RunProgram("user1 1111 extra", main => title = main.Text);
-            Assert.Equal("기사관리프로그램 (마포지사 - 김기사)", title);
+            Assert.Equal("기사관리프로그램 (마포지사 - 김기사)", RunProgram("user1 1111 extra").Title);
         }
 
         [Fact]

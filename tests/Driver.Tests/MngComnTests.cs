@@ -67,12 +67,9 @@ namespace Tests
 
         static string[] Sorted(string header, string sort, params string[] cells)
         {
-            ListView list = new ListView();
-            list.Columns.Add(header);
-            foreach (string c in cells) list.Items.Add(c);
-            list.ListViewItemSorter = new clsSorting(0, sort, header);
-            list.Sort();
-            return list.Items.Cast<ListViewItem>().Select(i => i.Text).ToArray();
+            ListViewItem[] items = cells.Select(c => new ListViewItem(c)).ToArray();
+            Array.Sort(items, new clsSorting(0, sort, header));
+            return items.Select(i => i.Text).ToArray();
         }
 
         [Fact]
@@ -82,6 +79,13 @@ namespace Tests
             Assert.Equal(new[] { "1,200", "300", "45" }, Sorted("포인트", "desc", "300", "1,200", "45"));
             Assert.Equal(new[] { "1,200", "300", "45" }, Sorted("기사명", "asc", "300", "1,200", "45"));
             Assert.Equal(new[] { "나", "가" }, Sorted("잔액", "desc", "가", "나"));
+        }
+
+        [Fact]
+        public void clsSorting_NumericColumnWithRepeatedValues_Sorts()
+        {
+            string[] cells = Enumerable.Range(0, 60).Select(i => (i * 7 % 3).ToString()).ToArray();
+            Assert.Equal(cells.OrderBy(c => c), Sorted("포인트", "asc", cells));
         }
     }
 }

@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Reflection;
@@ -65,24 +66,58 @@ namespace Messenger.Tests
     [CollectionDefinition("messenger")]
     public class MessengerCollection : ICollectionFixture<ServerFixture> { }
 
-    // One messenger window, logged in as a seeded user, on its own UI thread.
+    // The one thread that runs every window of the tests (Mono's forms share their timers between
+    // threads, so all of them live on one). The program's exit ends it; it then starts again.
+    public static class Ui
+    {
+        static Thread thread;
+        static Form pump;
+
+        public static T Get<T>(Func<T> f)
+        {
+            while (true)
+            {
+                lock (typeof(Ui))
+                {
+                    if (thread == null || !thread.IsAlive)
+                    {
+                        ManualResetEvent ready = new ManualResetEvent(false);
+                        thread = new Thread(() =>
+                        {
+                            pump = new Form();
+                            IntPtr handle = pump.Handle;
+                            ready.Set();
+                            Application.Run(new ApplicationContext());
+                        });
+                        thread.SetApartmentState(ApartmentState.STA);
+                        thread.IsBackground = true;
+                        thread.Start();
+                        ready.WaitOne();
+                    }
+                }
+                // The program's exit ends the thread; what it had not run yet is run on a new one.
+                IAsyncResult result = pump.BeginInvoke(f);
+                while (!result.AsyncWaitHandle.WaitOne(200) && thread.IsAlive) { }
+                if (result.IsCompleted) return (T)pump.EndInvoke(result);
+            }
+        }
+
+        public static void Do(Action a) { Get(() => { a(); return 0; }); }
+    }
+
+    // One messenger window, logged in as a seeded user.
     public class Client : IDisposable
     {
         public MainFrame Form;
-        readonly Thread thread;
 
         public Client(string id, string pw)
         {
-            ManualResetEvent loaded = new ManualResetEvent(false);
-            thread = new Thread(() =>
+            Form = Ui.Get(() =>
             {
-                Form = new MainFrame(new[] { "-u" + id, "-p" + pw });
-                Form.Load += delegate { loaded.Set(); };
-                Application.Run(Form);
+                MainFrame f = new MainFrame(new[] { "-u" + id, "-p" + pw });
+                f.Show();
+                return f;
             });
-            thread.SetApartmentState(ApartmentState.STA);
-            thread.Start();
-            Assert.True(loaded.WaitOne(30000), "messenger window did not load");
         }
 
         public T Get<T>(Func<T> f) { return (T)Form.Invoke(f); }
@@ -97,18 +132,17 @@ namespace Messenger.Tests
                 if (Get(condition)) return;
                 Thread.Sleep(100);
             }
-            Assert.True(false, "timed out: " + what);
+            Assert.Fail("timed out: " + what);
         }
 
         public Control Find(string name) { return Form.Controls.Find(name, true)[0]; }
 
         public void Dispose()
         {
-            if (!thread.IsAlive) return;
+            if (Form.IsDisposed || Form.isProgramExit) return;
             Form.m_XSocket.SocketDisconnect();
             if (Form.m_XSocket.m_Thread != null) Form.m_XSocket.m_Thread.Join(5000);
-            try { Do(() => Form.Dispose()); } catch (ObjectDisposedException) { } catch (InvalidOperationException) { }
-            thread.Join(5000);
+            Ui.Do(() => Form.Dispose());
         }
 
         public static object Field(object o, string name)
@@ -126,14 +160,11 @@ namespace Messenger.Tests
         {
             for (int i = 0; i < 150; i++)
             {
-                foreach (Form f in Application.OpenForms)
-                {
-                    T t = f as T;
-                    if (t != null && t.Visible && match(t)) return t;
-                }
+                T found = Ui.Get(() => Application.OpenForms.OfType<T>().FirstOrDefault(t => t.Visible && match(t)));
+                if (found != null) return found;
                 Thread.Sleep(100);
             }
-            Assert.True(false, "timed out waiting for " + typeof(T).Name);
+            Assert.Fail("timed out waiting for " + typeof(T).Name);
             return null;
         }
 

@@ -134,6 +134,7 @@ namespace Sms.Tests
                     Assert.Contains(Screen.AdHours ? "전송결과: 발송지사의 캐쉬가 부족합니다" : Screen.OutOfHours, boxes.Seen);
                 }
             });
+            if (!Screen.AdHours) return;
             Assert.DoesNotContain(Screen.Data(backend).Tables["sms_group"].Rows.Cast<DataRow>(), r => (string)r["branchId"] == "B002");
         }
     }

@@ -9,6 +9,8 @@ using System.Windows.Forms;
 using CustExDialogs.Tests;
 using PelneTra;
 
+[assembly: Xunit.TestCollectionOrderer("Sms.Tests.ProgramLast", "Sms.Tests")]
+
 namespace Sms.Tests
 {
     // The send screen as the program hosts it, with helpers to drive it on the UI thread.
@@ -133,5 +135,18 @@ namespace Sms.Tests
         }
 
         public void Dispose() { timer.Dispose(); }
+    }
+}
+
+namespace Sms.Tests
+{
+    // Runs the tests that start the whole program last: under Mono, once a program's message loop has ended,
+    // background workers started on other UI threads no longer report back.
+    public class ProgramLast : Xunit.ITestCollectionOrderer
+    {
+        public IEnumerable<Xunit.Abstractions.ITestCollection> OrderTestCollections(IEnumerable<Xunit.Abstractions.ITestCollection> collections)
+        {
+            return collections.OrderBy(c => c.DisplayName.Contains("LoginTests") ? 1 : 0).ToList();
+        }
     }
 }

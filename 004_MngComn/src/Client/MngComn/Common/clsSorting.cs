@@ -73,6 +73,9 @@ namespace Client.MngComn.Common
 
               // Commas are stripped, so "1,234" parses as 1234. A blank or non-numeric cell throws
               // and falls through to text comparison.
+              // Equal numbers compare as equal, so that a sort of repeated values stays consistent.
+              if (Convert.ToInt64(((ListViewItem)x).SubItems[col].Text.Replace(",", "")) == Convert.ToInt64(((ListViewItem)y).SubItems[col].Text.Replace(",", "")))
+                  return 0;
               if (Convert.ToInt64(((ListViewItem)x).SubItems[col].Text.Replace(",","")) > Convert.ToInt64(((ListViewItem)y).SubItems[col].Text.Replace(",",""))) 
                   return this.chk;
               else
