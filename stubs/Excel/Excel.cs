@@ -39,6 +39,7 @@ namespace Microsoft.Office.Interop.Excel
             {
                 w.WriteProcessingInstruction("mso-application", "progid=\"Excel.Sheet\"");
                 w.WriteStartElement("Workbook", ss);
+                w.WriteAttributeString("xmlns", "ss", null, ss);
                 foreach (Worksheet sheet in Worksheets.mList)
                 {
                     w.WriteStartElement("Worksheet", ss);

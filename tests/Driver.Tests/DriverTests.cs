@@ -1,14 +1,9 @@
 using System;
 using System.Collections.Generic;
-using System.Drawing;
-using System.Linq;
-using System.Reflection;
-using System.Threading;
-using System.Windows.Forms;
-using Client.Driver.Ap;
+using System.Diagnostics;
+using System.IO;
 using Client.Driver.Common;
 using Xunit;
-using DriverControl = Client.Driver.DriverInit;
 
 namespace Tests
 {
@@ -20,81 +15,39 @@ namespace Tests
 
         public DriverTests(Backend backend) { this.backend = backend; }
 
-        // What one run of the program showed.
-        [Serializable]
+        // What one run of the program showed: DriverRunner's lines by key.
         public class Run
         {
             public List<string> Boxes = new List<string>();
-            public string Title, Shown;
-            public bool Ended, BusyVisible;
-            public Size ClientSize, ControlSize;
+            public Dictionary<string, string> Shown = new Dictionary<string, string>();
+
+            public string this[string key] { get { string v; return Shown.TryGetValue(key, out v) ? v : null; } }
         }
 
-        // Runs Program.Main in a fresh application domain (as in a process of its own) until it ends:
-        // closes each message box (recorded as "caption|text") and, once the main window is up, records
-        // it, resizes it and closes it.
-        public class Runner : MarshalByRefObject
-        {
-            public Run Start(string login, string server)
-            {
-                Client.MngComn.MngComn.mServerAddress = server;
-                Environment.SetEnvironmentVariable("ORDER_LOGIN", login);
-                Run run = new Run();
-                HashSet<Form> seen = new HashSet<Form>();
-                Thread ui = new Thread(() => typeof(DriverMain).Assembly.EntryPoint.Invoke(null, null));
-                ui.SetApartmentState(ApartmentState.STA);
-                ui.Start();
-                DateTime end = DateTime.Now.AddSeconds(30);
-                while (ui.IsAlive && DateTime.Now < end)
-                {
-                    Form[] forms;
-                    try { forms = Application.OpenForms.Cast<Form>().ToArray(); }
-                    catch (InvalidOperationException) { continue; }
-                    foreach (Form f in forms.Where(x => !seen.Contains(x) && x.IsHandleCreated && x.Visible))
-                    {
-                        seen.Add(f);
-                        if (f.GetType().Name == "MessageBoxForm")
-                            run.Boxes.Add(f.Text + "|" + Field<string>(f, "msgbox_text"));
-                        else if (f is DriverMain)
-                            f.Invoke(new MethodInvoker(() => Record(run, (DriverMain)f)));
-                        else
-                            continue;
-                        f.BeginInvoke(new MethodInvoker(f.Close));
-                    }
-                    Thread.Sleep(100);
-                }
-                run.Ended = ui.Join(5000);
-                return run;
-            }
-
-            static void Record(Run run, DriverMain main)
-            {
-                run.Title = main.Text;
-                // Whether the busy box's window is on screen (Mono's own record of the window).
-                run.BusyVisible = (bool)typeof(Form).Assembly.GetType("System.Windows.Forms.XplatUI")
-                    .GetMethod("IsVisible", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, new object[] { Field<Form>(main, "mInit").Handle });
-                run.Shown = Field<DriverControl>(main, "driverInit").Controls[0].Text;
-                main.Size = new Size(1200, 900);
-                run.ClientSize = main.ClientSize;
-                run.ControlSize = Field<DriverControl>(main, "driverInit").Size;
-            }
-        }
-
+        // Runs the program in a process of its own (DriverRunner), as a user starts it, with the login
+        // that the order-taking program's stand-in hands over.
         Run RunProgram(string login, string server = null)
         {
-            AppDomain domain = AppDomain.CreateDomain("Client.Driver", null,
-                new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory });
-            Runner runner = (Runner)domain.CreateInstanceAndUnwrap(typeof(Runner).Assembly.FullName, typeof(Runner).FullName);
-            Run run = runner.Start(login, server ?? backend.Url);
-            Assert.True(run.Ended, "the program did not end");
-            try { AppDomain.Unload(domain); }
-            catch (CannotUnloadAppDomainException) { }
+            ProcessStartInfo start = new ProcessStartInfo("mono",
+                "\"" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DriverRunner.exe") + "\" " + (server ?? backend.Url))
+            { UseShellExecute = false, RedirectStandardOutput = true, StandardOutputEncoding = System.Text.Encoding.UTF8 };
+            start.EnvironmentVariables.Remove("ORDER_LOGIN");
+            if (login != null) start.EnvironmentVariables["ORDER_LOGIN"] = login;
+            Run run = new Run();
+            using (Process p = Process.Start(start))
+            {
+                string line;
+                while ((line = p.StandardOutput.ReadLine()) != null)
+                {
+                    int colon = line.IndexOf(':');
+                    if (colon < 0) continue;
+                    if (line.StartsWith("box:")) run.Boxes.Add(line.Substring(4));
+                    else run.Shown[line.Substring(0, colon)] = line.Substring(colon + 1);
+                }
+                p.WaitForExit();
+            }
+            Assert.Equal("True", run["ended"]);
             return run;
-        }
-
-        static T Field<T>(object o, string name)
-        {
-            return (T)o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
         }
 
         [Fact]
@@ -102,10 +55,10 @@ namespace Tests
         {
             Run run = RunProgram("admin 1234");
             Assert.Empty(run.Boxes);
-            Assert.Equal("기사관리프로그램 (강남지사 - 관리자)", run.Title);
-            Assert.False(run.BusyVisible);
-            Assert.Contains("강남지사", run.Shown);
-            Assert.Contains("관리자", run.Shown);
+            Assert.Equal("기사관리프로그램 (강남지사 - 관리자)", run["title"]);
+            Assert.Equal("False", run["busy"]);
+            Assert.Contains("강남지사", run["shown"]);
+            Assert.Contains("관리자", run["shown"]);
         }
 
         [Fact]
@@ -113,7 +66,7 @@ namespace Tests
         {
             Run run = RunProgram("admin 9999");
             Assert.Equal(new[] { "기사관리|비밀번호가 일치하지 않습니다" }, run.Boxes);
-            Assert.Null(run.Title);
+            Assert.Null(run["title"]);
         }
 
         [Fact]
@@ -138,13 +91,13 @@ namespace Tests
         public void ResizedWindow_EmbeddedControlFollows_ClosedWindow_EndsProgram()
         {
             Run run = RunProgram("admin 1234");
-            Assert.Equal(run.ClientSize, run.ControlSize);
+            Assert.Equal(run["client"], run["control"]);
         }
 
         [Fact]
         public void LoginSplit_TakesIdAndPassword_IgnoresFurtherWords()
         {
-            Assert.Equal("기사관리프로그램 (마포지사 - 김기사)", RunProgram("user1 1111 extra").Title);
+            Assert.Equal("기사관리프로그램 (마포지사 - 김기사)", RunProgram("user1 1111 extra")["title"]);
         }
 
         [Fact]

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
@@ -9,6 +10,9 @@ using System.Threading;
 using System.Windows.Forms;
 using RenroTo;
 using Xunit;
+using Xunit.Abstractions;
+
+[assembly: TestCollectionOrderer("Messenger.Tests.ExitLast", "Messenger.Tests")]
 
 namespace Messenger.Tests
 {
@@ -66,8 +70,20 @@ namespace Messenger.Tests
     [CollectionDefinition("messenger")]
     public class MessengerCollection : ICollectionFixture<ServerFixture> { }
 
+    [CollectionDefinition("messenger exit")]
+    public class MessengerExitCollection : ICollectionFixture<ServerFixture> { }
+
+    // Runs the exit's collection last: the program's exit ends the windows' thread.
+    public class ExitLast : ITestCollectionOrderer
+    {
+        public IEnumerable<ITestCollection> OrderTestCollections(IEnumerable<ITestCollection> collections)
+        {
+            return collections.OrderBy(c => c.DisplayName == "messenger exit" ? 1 : 0);
+        }
+    }
+
     // The one thread that runs every window of the tests (Mono's forms share their timers between
-    // threads, so all of them live on one). The program's exit ends it; it then starts again.
+    // threads, so all of them live on one). The program's exit ends it, so that test comes last.
     public static class Ui
     {
         static Thread thread;
@@ -75,31 +91,25 @@ namespace Messenger.Tests
 
         public static T Get<T>(Func<T> f)
         {
-            while (true)
+            lock (typeof(Ui))
             {
-                lock (typeof(Ui))
+                if (thread == null)
                 {
-                    if (thread == null || !thread.IsAlive)
+                    ManualResetEvent ready = new ManualResetEvent(false);
+                    thread = new Thread(() =>
                     {
-                        ManualResetEvent ready = new ManualResetEvent(false);
-                        thread = new Thread(() =>
-                        {
-                            pump = new Form();
-                            IntPtr handle = pump.Handle;
-                            ready.Set();
-                            Application.Run(new ApplicationContext());
-                        });
-                        thread.SetApartmentState(ApartmentState.STA);
-                        thread.IsBackground = true;
-                        thread.Start();
-                        ready.WaitOne();
-                    }
+                        pump = new Form();
+                        IntPtr handle = pump.Handle;
+                        ready.Set();
+                        Application.Run(new ApplicationContext());
+                    });
+                    thread.SetApartmentState(ApartmentState.STA);
+                    thread.IsBackground = true;
+                    thread.Start();
+                    ready.WaitOne();
                 }
-                // The program's exit ends the thread; what it had not run yet is run on a new one.
-                IAsyncResult result = pump.BeginInvoke(f);
-                while (!result.AsyncWaitHandle.WaitOne(200) && thread.IsAlive) { }
-                if (result.IsCompleted) return (T)pump.EndInvoke(result);
             }
+            return (T)pump.Invoke(f);
         }
 
         public static void Do(Action a) { Get(() => { a(); return 0; }); }

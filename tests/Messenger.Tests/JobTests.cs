@@ -36,7 +36,7 @@ namespace Messenger.Tests
             return n == null ? -1 : n.ImageIndex;
         }
 
-        static void Login(Client c, string name)
+        internal static void Login(Client c, string name)
         {
             c.Until(() => c.Find("lblMyInfo").Text == name && c.Form.tvUserList.Nodes.Count > 0, "login of " + name);
         }
@@ -257,40 +257,6 @@ namespace Messenger.Tests
         }
 
         [Fact]
-        public void OptionsTrayAboutAndExitSavingTheIni()
-        {
-            Client a = new Client("user1", "1111");
-            Login(a, "김기사");
-            a.Do(() =>
-            {
-                ((ToolStripMenuItem)Client.Field(a.Form, "menuSound")).PerformClick();
-                ((ToolStripMenuItem)Client.Field(a.Form, "menuShow")).PerformClick();
-            });
-            Assert.Equal(Define.IMAGE_SOUND_NO, a.Form.m_Sound);
-            Assert.Equal(Define.IMAGE_SHOW_INSTANTLY, a.Form.m_Show);
-
-            a.Do(() => a.Form.Close());
-            Assert.False(a.Get(() => a.Form.Visible));
-            a.Do(() => ((ToolStripMenuItem)Client.Field(a.Form, "menuOpenMain")).PerformClick());
-            Assert.True(a.Get(() => a.Form.Visible));
-
-            a.Post(() => ((ToolStripMenuItem)Client.Field(a.Form, "menuAbout")).PerformClick());
-            AboutDlg about = Client.WaitForm<AboutDlg>(x => true);
-            Assert.Contains("김기사 (user1)", (string)about.Invoke((Func<string>)(() => ((Label)Client.Field(about, "lblInfo")).Text)));
-            about.Invoke((Action)(() => about.Close()));
-
-            int x0 = a.Get(() => a.Form.m_MainPosX);
-            Thread socket = a.Form.m_XSocket.m_Thread;
-            a.Post(() => ((ToolStripMenuItem)Client.Field(a.Form, "menuExit")).PerformClick());
-            Assert.True(socket.Join(10000), "receive thread stops");
-            string ini = File.ReadAllText(AppDomain.CurrentDomain.BaseDirectory + "RenroTo.ini");
-            Assert.Contains("[SOUND]\r\nInit=1", ini);
-            Assert.Contains("[VISIBLE]\r\nVis=1", ini);
-            Assert.Contains("[MAIN]\r\nX=" + x0, ini);
-            a.Dispose();
-        }
-
-        [Fact]
         public void ReconnectsWhenTheServerIsBack()
         {
             using (Client a = new Client("user1", "1111"))
@@ -320,6 +286,44 @@ namespace Messenger.Tests
                 Assert.Equal("삭제할 그룹내에 사용자가 있으면\r\n삭제할 수 없습니다.", c.AnswerNotice());
                 Assert.NotNull(c.Get(() => Node(c, "C01")));
             }
+        }
+    }
+
+    [Collection("messenger exit")]
+    public class ExitTests
+    {
+        [Fact]
+        public void OptionsTrayAboutAndExitSavingTheIni()
+        {
+            Client a = new Client("user1", "1111");
+            JobTests.Login(a, "김기사");
+            a.Do(() =>
+            {
+                ((ToolStripMenuItem)Client.Field(a.Form, "menuSound")).PerformClick();
+                ((ToolStripMenuItem)Client.Field(a.Form, "menuShow")).PerformClick();
+            });
+            Assert.Equal(Define.IMAGE_SOUND_NO, a.Form.m_Sound);
+            Assert.Equal(Define.IMAGE_SHOW_INSTANTLY, a.Form.m_Show);
+
+            a.Do(() => a.Form.Close());
+            Assert.False(a.Get(() => a.Form.Visible));
+            a.Do(() => ((ToolStripMenuItem)Client.Field(a.Form, "menuOpenMain")).PerformClick());
+            Assert.True(a.Get(() => a.Form.Visible));
+
+            a.Post(() => ((ToolStripMenuItem)Client.Field(a.Form, "menuAbout")).PerformClick());
+            AboutDlg about = Client.WaitForm<AboutDlg>(x => true);
+            Assert.Contains("김기사 (user1)", (string)about.Invoke((Func<string>)(() => ((Label)Client.Field(about, "lblInfo")).Text)));
+            about.Invoke((Action)(() => about.Close()));
+
+            int x0 = a.Get(() => a.Form.m_MainPosX);
+            Thread socket = a.Form.m_XSocket.m_Thread;
+            a.Post(() => ((ToolStripMenuItem)Client.Field(a.Form, "menuExit")).PerformClick());
+            Assert.True(socket.Join(10000), "receive thread stops");
+            string ini = File.ReadAllText(AppDomain.CurrentDomain.BaseDirectory + "RenroTo.ini");
+            Assert.Contains("[SOUND]\r\nInit=1", ini);
+            Assert.Contains("[VISIBLE]\r\nVis=1", ini);
+            Assert.Contains("[MAIN]\r\nX=" + x0, ini);
+            a.Dispose();
         }
     }
 }
