@@ -12,6 +12,16 @@ LOCPATH="${TMPDIR:-/tmp}/client-locale"
 [ -d "$LOCPATH/ko_KR.UTF-8" ] || { mkdir -p "$LOCPATH" && localedef -i ko_KR -f UTF-8 "$LOCPATH/ko_KR.UTF-8" 2>/dev/null; }
 export LOCPATH LANG=ko_KR.UTF-8
 
+# The screens are laid out for a 12-pixel font; Mono measures the fonts at 14 and stretches the controls past
+# the windows' bottom, so fonts are drawn at 86% height, which Mono measures at 12.
+export FONTCONFIG_FILE="${TMPDIR:-/tmp}/client-fonts.conf"
+cat > "$FONTCONFIG_FILE" <<'END'
+<?xml version="1.0"?><!DOCTYPE fontconfig SYSTEM "fonts.dtd">
+<fontconfig><include ignore_missing="yes">/etc/fonts/fonts.conf</include>
+<match target="font"><edit name="matrix" mode="assign"><times><name>matrix</name>
+<matrix><double>1</double><double>0</double><double>0</double><double>0.86</double></matrix></times></edit></match></fontconfig>
+END
+
 ensure_built() {
   make -s -C "$ROOT/stubs/win32"
   [ -f "$1" ] || dotnet build "$ROOT/Client.sln" -nologo -v q

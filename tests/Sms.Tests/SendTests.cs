@@ -27,8 +27,8 @@ namespace Sms.Tests
                 using (Boxes boxes = new Boxes())
                 {
                     SmsSend send = Screen.Open(host);
-                    // 전체: every customer of the user's branch (강남지사, chosen at the start) registered by today.
-                    Screen.Search(send, "tabForm1", "searchAll", 5);
+                    // 전체, with no period (as the screen opens): every customer of the user's branch (강남지사, chosen at the start).
+                    Screen.Search(send, "tabForm1", "searchAll", 0);
                     Assert.Equal(8, Screen.Numbers(send).Length);
                     Assert.Equal("총 8 명중 0 명 발송예정", Screen.Count(send));
                     // With no branch chosen, those of the whole head office.
@@ -155,8 +155,10 @@ namespace Sms.Tests
                     Ui.Call(first, "txtMsg_DoubleClick", null, EventArgs.Empty);
                     Assert.Equal("(광고)강남대리 %마일리지%원 적립중! 무료수신거부 080-123-4567", Screen.Msg(send).Text);
 
-                    // A new template in a blank box is saved with the rest, and shows when the list opens again.
+                    // A new template in a blank box is saved with the rest to the branch they were loaded for (another
+                    // branch chosen without a search changes nothing), and shows when the list opens again.
                     Ui.Field<TextBox>(group.Controls[5], "txtMsg").Text = "새 양식";
+                    Ui.Field<ComboBox>(list, "ddlSearchBranch").SelectedValue = "B002";
                     Ui.Click(Ui.Field<Button>(list, "btnResult"));
                     Assert.True(boxes.Has("문자양식저장을 성공하였습니다"));
                     list.Close();

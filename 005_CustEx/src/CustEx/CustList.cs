@@ -327,6 +327,8 @@ namespace CustEx
                 DownCust();
                 return;
             }
+            if (mUserInfo.mCenterId == "AAAAAA" && MessageBox.Show("SMS 인증이 필요합니다. 다운받으시겠습니까?", "파일다운", MessageBoxButtons.YesNo) == DialogResult.No)
+                return;
 
             Auth frm = new Auth();
             frm.mWorkSeq = work[0];

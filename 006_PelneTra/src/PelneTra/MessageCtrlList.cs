@@ -33,6 +33,7 @@ namespace PelneTra
         public SmsSend mSmsSend;
         private ScrollView filter;
         private ScrollView filter2;
+        private string mLoadedBranchID;
 
         public MessageCtrlList()
         {
@@ -61,14 +62,8 @@ namespace PelneTra
                     pMsgTypeString = pMsgTypeString + "~" + ctrl2.GetMsgForm();
                 }
             }
-            if (this.ddlSearchBranch.SelectedValue.ToString() == "")
-            {
-                pBranchID = this.mSmsSend.mUserInfo.mBranchID;
-            }
-            else
-            {
-                pBranchID = this.ddlSearchBranch.SelectedValue.ToString();
-            }
+            // The templates go back to the branch they were loaded for, not the one now chosen.
+            pBranchID = this.mLoadedBranchID;
             SmsMsgBiz biz = new SmsMsgBiz();
             str = biz.InsertSmsMsgType(pMsgTypeString, pBranchID, this.mSmsSend.mUserInfo.mUserID, this.mSmsSend.mUserInfo.mAreaCode);
             // An empty string from InsertSmsMsgType means success. Any other text is shown as the
@@ -394,6 +389,7 @@ namespace PelneTra
             {
                 pBranchID = this.ddlSearchBranch.SelectedValue.ToString();
             }
+            this.mLoadedBranchID = pBranchID;
             DataTable table = new DataTable();
             table.Columns.Add("MsgSeq", typeof(string));
             table.Columns.Add("MsgGroup", typeof(string));

@@ -257,10 +257,10 @@ namespace PelneTra
         /// </summary>
         private void SearchCustList()
         {
-            if (ddlPeriodDate.SelectedValue.ToString() == "")
+            if (mSearchCode == "SleepTab4" && ddlPeriodDate.SelectedValue.ToString() == "")
             {
                 MessageBox.Show("휴면고객검색기간을 입력하십시오", "검색오류");
-                ddlSearchBranch.Focus();
+                ddlPeriodDate.Focus();
                 return;
             }
 
