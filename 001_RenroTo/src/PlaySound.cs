@@ -1,5 +1,6 @@
 using System;
 using System.Media;
+using System.Threading;
 
 namespace RenroTo
 {
@@ -10,14 +11,19 @@ namespace RenroTo
 		/// </summary>
 		public static void playSound(string wavFullPath)
 		{
-			try
+			Thread thread = new Thread(delegate()
 			{
-				new SoundPlayer(wavFullPath).Play();
-			}
-			catch (Exception ex)
-			{
-				ex.ToString();
-			}
+				try
+				{
+					new SoundPlayer(wavFullPath).PlaySync();
+				}
+				catch (Exception ex)
+				{
+					ex.ToString();
+				}
+			});
+			thread.IsBackground = true;
+			thread.Start();
 		}
 	}
 }

@@ -1,5 +1,5 @@
 // The stand-in back end's tables: loaded from seed/*.xml (one DataSet file per service, every column a
-// string) on the first start, then kept in the data file, which is written again after each change.
+// string), then kept in the data file, which is written again after each change.
 using System;
 using System.Data;
 using System.IO;
@@ -15,17 +15,18 @@ namespace Backend
         {
             this.dataPath = dataPath;
             if (File.Exists(dataPath))
-            {
                 Data.ReadXml(dataPath, XmlReadMode.ReadSchema);
-                return;
-            }
+            // Seed tables that the data file does not hold yet are added to it.
             foreach (string f in Directory.GetFiles(seedDir, "*.xml"))
             {
                 DataSet seed = new DataSet();
                 seed.ReadXml(f, XmlReadMode.InferSchema);
                 foreach (DataTable t in seed.Tables)
+                {
+                    if (Data.Tables.Contains(t.TableName)) continue;
                     foreach (DataColumn c in t.Columns) c.ColumnMapping = MappingType.Element;
-                Data.Merge(seed, false, MissingSchemaAction.Add);
+                    Data.Merge(t, false, MissingSchemaAction.Add);
+                }
             }
         }
 

@@ -3,11 +3,12 @@ using System.Data;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Text;
+using System.Threading;
 using System.Windows.Forms;
 using CustEx.Common;
 using CustEx.Properties;
+using CustExDialogs.Tests;
 using Tests;
 using Xunit;
 
@@ -15,17 +16,21 @@ namespace CustEx.Tests
 {
     public class CustExTests : IClassFixture<Backend>
     {
-        static CustMain MainFor(string id, string pw)
+        // Runs a scenario on a UI thread of its own (each one may run and end a message loop), answering the
+        // message boxes and file dialogs that the program opens meanwhile.
+        static void Run(Action<Boxes> scenario)
         {
-            CustMain main = new CustMain();
-            main.SaveCustInit(Commons.CheckLogin(id, pw), null);
-            main.Show();
-            return main;
-        }
-
-        static string Cell(ListView list, ListViewItem item, string column)
-        {
-            return item.SubItems[list.Columns.IndexOfKey(column)].Text;
+            Exception error = null;
+            Thread t = new Thread(() =>
+            {
+                try { using (Boxes boxes = new Boxes()) scenario(boxes); }
+                catch (Exception e) { error = e; }
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToArray()) f.Dispose();
+            });
+            t.SetApartmentState(ApartmentState.STA);
+            t.Start();
+            if (!t.Join(120000)) throw new TimeoutException("scenario did not finish");
+            if (error != null) throw new Exception("scenario failed", error);
         }
 
         // Job 1 and the first half of job 5: the order-taking stand-in hands over "id pw", the busy box
@@ -34,12 +39,12 @@ namespace CustEx.Tests
         public void LoginOpensMainWindowAndClosingItEndsTheProgram()
         {
             Environment.SetEnvironmentVariable("ORDER_LOGIN", "admin 1234");
-            Ui.Run(ui =>
+            Run(ui =>
             {
                 CustInit init = new CustInit();
                 string title = null;
                 bool initHidden = false;
-                Timer t = new Timer { Interval = 100 };
+                System.Windows.Forms.Timer t = new System.Windows.Forms.Timer { Interval = 100 };
                 t.Tick += delegate
                 {
                     if (init.mCustMain == null || !init.mCustMain.Visible || title != null) return;
@@ -61,12 +66,12 @@ namespace CustEx.Tests
         public void WrongPasswordShowsTheRefusal()
         {
             Environment.SetEnvironmentVariable("ORDER_LOGIN", "admin 9999");
-            Ui.Run(ui =>
+            Run(ui =>
             {
                 CustInit init = new CustInit();
                 Application.Run(init);
                 Assert.Null(init.mCustMain);
-                Assert.Contains("비밀번호가 일치하지 않습니다", ui.Messages);
+                Assert.True(ui.Has("비밀번호가 일치하지 않습니다"));
             });
         }
 
@@ -74,11 +79,11 @@ namespace CustEx.Tests
         public void NoHandOverGivesLoadFailure()
         {
             Environment.SetEnvironmentVariable("ORDER_LOGIN", null);
-            Ui.Run(ui =>
+            Run(ui =>
             {
                 CustInit init = new CustInit();
                 Assert.True(init.IsDisposed);
-                Assert.Equal(new[] { "[로드실패]주문접수CS로그인해주십시오" }, ui.Messages);
+                Assert.True(ui.Has("고객관리: [로드실패]주문접수CS로그인해주십시오"));
             });
         }
 
@@ -86,18 +91,18 @@ namespace CustEx.Tests
         [Fact]
         public void EachListScreenLoadsTheUsersBranch()
         {
-            Ui.Run(ui =>
+            Run(ui =>
             {
-                CustMain main = MainFor("admin", "1234");
+                CustMain main = Screens.Open();
                 CustList[] screens = { main.custData1, main.custData2, main.custData3, main.custData4, main.custData5, main.custData6,
                     main.custData7, main.custData8, main.custData9, main.custDataMileage, main.corpData1, main.place };
                 foreach (CustList screen in screens)
                 {
                     ListView list = screen.GetListCust();
                     Assert.True(list.Items.Count > 0, screen.GetType().Name);
-                    Assert.All(list.Items.Cast<ListViewItem>(), item => Assert.Equal("B001", Cell(list, item, "hiddenId")));
+                    Assert.All(list.Items.Cast<ListViewItem>(), item => Assert.Equal("B001", Screens.Cell(screen, item, "hiddenId")));
                 }
-                Assert.Contains(main.corpData1.GetListCust().Items.Cast<ListViewItem>(), i => Cell(main.corpData1.GetListCust(), i, "법인명") == "(주)한빛상사");
+                Assert.Contains(main.corpData1.GetListCust().Items.Cast<ListViewItem>(), i => Screens.Cell(main.corpData1, i, "법인명") == "(주)한빛상사");
                 main.Dispose();
             });
         }
@@ -109,19 +114,18 @@ namespace CustEx.Tests
         {
             try
             {
-                Ui.Run(ui =>
+                Run(ui =>
                 {
-                    CustMain main = MainFor("admin", "1234");
-                    Ui.Click(main.custData1, "컬럼설정");
+                    CustMain main = Screens.Open();
+                    Ui.Click(Screens.Button(main.custData1, "컬럼설정"));
                     Config cfg = Ui.Open<Config>();
                     ListBox view = Ui.Field<ListBox>(cfg, "viewList");
-                    MethodInfo onClick = typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance);
 
                     view.SelectedIndex = view.Items.Cast<ItemSet>().ToList().FindIndex(i => i.Text == "지사명");
-                    onClick.Invoke(Ui.Field<Label>(cfg, "btnRight"), new object[] { EventArgs.Empty });
+                    Ui.Click(Ui.Field<Label>(cfg, "btnRight"));
                     view.ClearSelected();
                     view.SelectedIndex = view.Items.Cast<ItemSet>().ToList().FindIndex(i => i.Text == "고객명");
-                    onClick.Invoke(Ui.Field<Label>(cfg, "btnUp"), new object[] { EventArgs.Empty });
+                    Ui.Click(Ui.Field<Label>(cfg, "btnUp"));
                     Ui.Field<Button>(cfg, "btnReg").PerformClick();
 
                     foreach (ListView list in new[] { main.custData1.GetListCust(), LaterList() })
@@ -143,7 +147,7 @@ namespace CustEx.Tests
         static ListView LaterList()
         {
             Settings.Default.Reload();
-            return MainFor("admin", "1234").custData1.GetListCust();
+            return Screens.Open().custData1.GetListCust();
         }
 
         // Job 4: export from a screen after the SMS check: a wrong code is refused, the right one writes
@@ -154,10 +158,10 @@ namespace CustEx.Tests
             string file = Path.Combine(Path.GetTempPath(), "custex-" + Guid.NewGuid().ToString("N") + ".xls");
             try
             {
-                Ui.Run(ui =>
+                Run(ui =>
                 {
-                    CustMain main = MainFor("user1", "1111");
-                    Ui.Click(main.custData1, "파일다운");
+                    CustMain main = Screens.Open("user1", "1111");
+                    Ui.Click(Screens.Button(main.custData1, "파일다운"));
                     Auth auth = Ui.Open<Auth>();
                     Assert.Equal("010-3333-4444", auth.mValidMobileNum);
                     TextBox num = Ui.Field<TextBox>(auth, "authNum");
@@ -165,13 +169,13 @@ namespace CustEx.Tests
 
                     num.Text = auth.mValidNum == "000000" ? "111111" : "000000";
                     confirm.PerformClick();
-                    Assert.Equal(new[] { "인증번호가 일치하지않습니다" }, ui.Messages);
+                    Assert.True(ui.Has("인증번호가 일치하지않습니다"));
                     Assert.False(File.Exists(file));
 
-                    ui.SaveAs = file;
+                    ui.SaveAs(Ui.Field<SaveFileDialog>(main.custData1, "saveFile"), file);
                     num.Text = auth.mValidNum;
                     confirm.PerformClick();
-                    Assert.Contains("파일다운이 완료되었습니다", ui.Messages);
+                    Assert.True(ui.Has("파일다운이 완료되었습니다"));
                     Assert.True(auth.IsDisposed);
                     main.Dispose();
                 });
@@ -179,6 +183,30 @@ namespace CustEx.Tests
                 Assert.Contains("고객번호", lines[0].Split('\t'));
                 Assert.Contains(lines, l => l.Contains("010-9012-3456") && l.Contains("강동원"));
                 Assert.DoesNotContain(lines, l => l.Contains("김민수"));
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+
+        // An administrator (centre "AAAAAA") whom the back end asks no code of ("^^") saves straight away.
+        [Fact]
+        public void AdminExportNeedsNoSmsCode()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "custex-" + Guid.NewGuid().ToString("N") + ".xls");
+            try
+            {
+                Run(ui =>
+                {
+                    CustMain main = Screens.Open();
+                    ui.SaveAs(Ui.Field<SaveFileDialog>(main.custData1, "saveFile"), file);
+                    Ui.Click(Screens.Button(main.custData1, "파일다운"));
+                    Assert.Null(Ui.Open<Auth>());
+                    Assert.True(ui.Has("파일다운이 완료되었습니다"));
+                    main.Dispose();
+                });
+                Assert.Contains(File.ReadAllLines(file, Encoding.GetEncoding("euc-kr")), l => l.Contains("김민수"));
             }
             finally
             {

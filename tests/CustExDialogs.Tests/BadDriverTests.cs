@@ -4,6 +4,7 @@ using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using CustEx;
+using Tests;
 using Xunit;
 
 namespace CustExDialogs.Tests

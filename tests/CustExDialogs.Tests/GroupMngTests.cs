@@ -2,6 +2,7 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using CustEx;
+using Tests;
 using Xunit;
 
 namespace CustExDialogs.Tests

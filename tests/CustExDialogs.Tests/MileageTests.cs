@@ -4,6 +4,7 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using CustEx;
+using Tests;
 using Xunit;
 
 namespace CustExDialogs.Tests

@@ -5,6 +5,7 @@ using System.Text;
 using System.Windows.Forms;
 using CustEx;
 using CustEx.Common;
+using Tests;
 using Xunit;
 
 namespace CustExDialogs.Tests

@@ -1,6 +1,7 @@
 using System.Linq;
 using System.Windows.Forms;
 using CustEx;
+using Tests;
 using CustEx.Common;
 
 namespace CustExDialogs.Tests

@@ -62,6 +62,7 @@ namespace Messenger.Tests
 
         public void Dispose()
         {
+            Ui.Stop();
             Stop();
             File.Delete(dataFile);
         }
@@ -113,6 +114,21 @@ namespace Messenger.Tests
         }
 
         public static void Do(Action a) { Get(() => { a(); return 0; }); }
+
+        // Ends the thread, which the test domain's unloading would otherwise wait for.
+        public static void Stop()
+        {
+            lock (typeof(Ui))
+            {
+                if (thread == null) return;
+                if (thread.IsAlive)
+                {
+                    pump.BeginInvoke((Action)Application.ExitThread);
+                    thread.Join(5000);
+                }
+                thread = null;
+            }
+        }
     }
 
     // One messenger window, logged in as a seeded user.

@@ -5,7 +5,7 @@ using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
-using CustExDialogs.Tests;
+using Tests;
 using MelbeMex;
 using PelneTra;
 using Xunit;

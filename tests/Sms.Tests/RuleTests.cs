@@ -2,7 +2,7 @@ using System;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using CustExDialogs.Tests;
+using Tests;
 using PelneTra;
 using Xunit;
 

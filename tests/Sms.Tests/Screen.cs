@@ -6,7 +6,7 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
-using CustExDialogs.Tests;
+using Tests;
 using PelneTra;
 
 [assembly: Xunit.TestCollectionOrderer("Sms.Tests.ProgramLast", "Sms.Tests")]

@@ -3,7 +3,7 @@ using System.Data;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using CustExDialogs.Tests;
+using Tests;
 using PelneTra;
 using Xunit;
 
@@ -29,6 +29,7 @@ namespace Sms.Tests
                     SmsSend send = Screen.Open(host);
                     // 전체, with no period (as the screen opens): every customer of the user's branch (강남지사, chosen at the start).
                     Screen.Search(send, "tabForm1", "searchAll", 0);
+                    Assert.Empty(boxes.Seen);
                     Assert.Equal(8, Screen.Numbers(send).Length);
                     Assert.Equal("총 8 명중 0 명 발송예정", Screen.Count(send));
                     // With no branch chosen, those of the whole head office.
@@ -159,6 +160,7 @@ namespace Sms.Tests
                     // branch chosen without a search changes nothing), and shows when the list opens again.
                     Ui.Field<TextBox>(group.Controls[5], "txtMsg").Text = "새 양식";
                     Ui.Field<ComboBox>(list, "ddlSearchBranch").SelectedValue = "B002";
+                    Assert.Equal("B002", Ui.Field<ComboBox>(list, "ddlSearchBranch").SelectedValue);
                     Ui.Click(Ui.Field<Button>(list, "btnResult"));
                     Assert.True(boxes.Has("문자양식저장을 성공하였습니다"));
                     list.Close();

@@ -1,7 +1,7 @@
 using System;
 using System.Linq;
 using System.Windows.Forms;
-using CustExDialogs.Tests;
+using Tests;
 using PelneTra;
 using Xunit;
 
@@ -33,7 +33,7 @@ namespace SmsResults.Tests
         [Fact]
         public void CustomerAndBranchViewsListTheBranchRefusals()
         {
-            UiThread.Run(() =>
+            Ui.Run(() =>
             {
                 using (Form host = new Form())
                 {
@@ -48,7 +48,7 @@ namespace SmsResults.Tests
         [Fact]
         public void CustomerViewFiltersByPeriodAndRange()
         {
-            UiThread.Run(() =>
+            Ui.Run(() =>
             {
                 using (Form host = new Form())
                 {
@@ -75,7 +75,7 @@ namespace SmsResults.Tests
         [Fact]
         public void SearchWithNoBranchIsRefused()
         {
-            UiThread.Run(() =>
+            Ui.Run(() =>
             {
                 using (Form host = new Form())
                 using (Boxes boxes = new Boxes())

@@ -5,7 +5,7 @@ using System.Linq;
 using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
-using CustExDialogs.Tests;
+using Tests;
 using PelneTra;
 using Xunit;
 
@@ -91,7 +91,7 @@ namespace SmsResults.Tests
         [Fact]
         public void GroupShowsItsRecipientsByResult()
         {
-            UiThread.Run(() =>
+            Ui.Run(() =>
             {
                 CommonUtil.UserInfo admin = CommonUtil.CheckLogin("admin", "1234", false);
                 string now = Send(admin, "", "01012345678", "01023456789", "0299");
@@ -123,7 +123,7 @@ namespace SmsResults.Tests
         public void ExportWithoutSmsCheckWritesTheList()
         {
             string file = Path.Combine(Path.GetTempPath(), "result-" + Guid.NewGuid().ToString("N") + ".csv");
-            UiThread.Run(() =>
+            Ui.Run(() =>
             {
                 CommonUtil.UserInfo admin = CommonUtil.CheckLogin("admin", "1234", false);
                 string id = Send(admin, "", "01078901234", "01089012345");
@@ -159,7 +159,7 @@ namespace SmsResults.Tests
         public void ExportAsksForTheSmsCodeFromTheReply()
         {
             string file = Path.Combine(Path.GetTempPath(), "result-" + Guid.NewGuid().ToString("N") + ".csv");
-            UiThread.Run(() =>
+            Ui.Run(() =>
             {
                 CommonUtil.UserInfo user1 = CommonUtil.CheckLogin("user1", "1111", false);
                 string id = Send(user1, "", "01090123456");
@@ -197,7 +197,7 @@ namespace SmsResults.Tests
         [Fact]
         public void SelectedRowsChangeGroup()
         {
-            UiThread.Run(() =>
+            Ui.Run(() =>
             {
                 CommonUtil.UserInfo admin = CommonUtil.CheckLogin("admin", "1234", false);
                 string id = Send(admin, "", "01078901234", "01089012345");
@@ -222,7 +222,7 @@ namespace SmsResults.Tests
         [Fact]
         public void SelectedRowsAreRefusedAndShowInTheRefusals()
         {
-            UiThread.Run(() =>
+            Ui.Run(() =>
             {
                 CommonUtil.UserInfo admin = CommonUtil.CheckLogin("admin", "1234", false);
                 string id = Send(admin, "", "01034567890");
@@ -252,7 +252,7 @@ namespace SmsResults.Tests
         [Fact]
         public void DeleteNeedsTheMenuRight()
         {
-            UiThread.Run(() =>
+            Ui.Run(() =>
             {
                 CommonUtil.UserInfo user1 = CommonUtil.CheckLogin("user1", "1111", false);
                 CommonUtil.UserInfo admin = CommonUtil.CheckLogin("admin", "1234", false);
@@ -281,7 +281,7 @@ namespace SmsResults.Tests
         [Fact]
         public void EmptyListAndNoSelectionAreRefused()
         {
-            UiThread.Run(() =>
+            Ui.Run(() =>
             {
                 CommonUtil.UserInfo admin = CommonUtil.CheckLogin("admin", "1234", false);
                 string id = Send(admin, "", "01012345678");

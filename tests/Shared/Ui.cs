@@ -7,16 +7,18 @@ using System.Runtime.ExceptionServices;
 using System.Threading;
 using System.Windows.Forms;
 
-namespace CustExDialogs.Tests
+namespace Tests
 {
     // Runs test bodies on one UI thread that lives as long as the tests, so that background workers report
     // back to it (Mono's Windows Forms posts to the thread that first made the synchronization context).
+    // The thread starts with the first Run; the other helpers work on any thread.
     static class Ui
     {
-        static readonly System.Collections.Concurrent.BlockingCollection<Action> work = new System.Collections.Concurrent.BlockingCollection<Action>();
+        static System.Collections.Concurrent.BlockingCollection<Action> work;
 
-        static Ui()
+        static void Start()
         {
+            work = new System.Collections.Concurrent.BlockingCollection<Action>();
             Thread t = new Thread(() =>
             {
                 SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
@@ -29,6 +31,7 @@ namespace CustExDialogs.Tests
 
         public static void Run(Action body)
         {
+            if (work == null) Start();
             Exception error = null;
             ManualResetEvent done = new ManualResetEvent(false);
             work.Add(() =>
