@@ -4,7 +4,8 @@ set -eo pipefail
 cd "$(dirname "$0")"
 make -s -C stubs/win32
 dotnet build Client.sln -nologo -v q
-export LD_LIBRARY_PATH="$PWD/stubs/win32${LD_LIBRARY_PATH:+:$LD_LIBRARY_PATH}" MONO_IOMAP=all
+# No X input method: Mono's XIM handling crashes now and then inside XFilterEvent under Xvfb.
+export LD_LIBRARY_PATH="$PWD/stubs/win32${LD_LIBRARY_PATH:+:$LD_LIBRARY_PATH}" MONO_IOMAP=all MONO_WINFORMS_XIM_STYLE=disabled
 runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe)
 mkdir -p test-results
 status=0

@@ -3,7 +3,7 @@
 # when there is no display.
 ROOT="$(cd "$(dirname "${BASH_SOURCE[0]}")/../.." && pwd)"
 export LD_LIBRARY_PATH="$ROOT/stubs/win32${LD_LIBRARY_PATH:+:$LD_LIBRARY_PATH}"
-export MONO_IOMAP=all
+export MONO_IOMAP=all MONO_WINFORMS_XIM_STYLE=disabled
 BACKEND_PORT="${BACKEND_PORT:-8090}"
 
 # The programs are Korean: they run in the Korean culture (dates such as the yyMMdd that BadDriver builds
