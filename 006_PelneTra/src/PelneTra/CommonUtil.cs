@@ -35,23 +35,10 @@ namespace PelneTra
         /// <summary>
         /// 콤보박스 항목: LName 은 표시, SName 은 값.
         /// </summary>
-        public class USState
+        public class USState : CustEx.Common.Constants.USState
         {
-            private string mLName;
-            private string mSName;
-
-            public USState(string pLName, string pSName)
+            public USState(string pLName, string pSName) : base(pLName, pSName)
             {
-                mLName = pLName;
-                mSName = pSName;
-            }
-
-            public string LName { get { return mLName; } }
-            public string SName { get { return mSName; } }
-
-            public override string ToString()
-            {
-                return mSName;
             }
         }
 
