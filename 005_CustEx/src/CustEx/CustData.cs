@@ -1,7 +1,6 @@
 #region Imports
 
 using System;
-using System.Collections;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
@@ -25,14 +24,7 @@ namespace CustEx
             mMenuSeq = 1;
             mFileTitle = "고객목록";
 
-            ArrayList list = new ArrayList();
-            list.Add(new Constants.USState("전체", ""));
-            list.Add(new Constants.USState("고객명", "고객명"));
-            list.Add(new Constants.USState("고객번호", "고객번호"));
-            list.Add(new Constants.USState("메모", "메모"));
-            searchItem.DataSource = list;
-            searchItem.DisplayMember = "LName";
-            searchItem.ValueMember = "SName";
+            SetSearchItems("전체", "", "고객명", "고객명", "고객번호", "고객번호", "메모", "메모");
 
             AddButton("파일다운", btnDown_Click);
             // 컬럼설정은 Settings 에 자리가 있는 화면(1~6)만
@@ -152,13 +144,7 @@ namespace CustEx
             mMenuSeq = 2;
             mFileTitle = "마일리지고객";
 
-            ArrayList list = new ArrayList();
-            list.Add(new Constants.USState("전체", ""));
-            list.Add(new Constants.USState("고객명", "고객명"));
-            list.Add(new Constants.USState("고객번호", "고객번호"));
-            searchItem.DataSource = list;
-            searchItem.DisplayMember = "LName";
-            searchItem.ValueMember = "SName";
+            SetSearchItems("전체", "", "고객명", "고객명", "고객번호", "고객번호");
 
             AddButton("파일다운", btnDown_Click);
             AddButton("마일리지", btnMileage_Click);
@@ -183,14 +169,7 @@ namespace CustEx
             mMenuSeq = 3;
             mFileTitle = "법인목록";
 
-            ArrayList list = new ArrayList();
-            list.Add(new Constants.USState("전체", ""));
-            list.Add(new Constants.USState("법인명", "법인명"));
-            list.Add(new Constants.USState("대표자", "대표자"));
-            list.Add(new Constants.USState("전화번호", "전화번호"));
-            searchItem.DataSource = list;
-            searchItem.DisplayMember = "LName";
-            searchItem.ValueMember = "SName";
+            SetSearchItems("전체", "", "법인명", "법인명", "대표자", "대표자", "전화번호", "전화번호");
 
             AddButton("파일다운", btnDown_Click);
             AddButton("컬럼설정", btnConfig_Click);
@@ -216,14 +195,7 @@ namespace CustEx
             mMenuSeq = 4;
             mFileTitle = "업소목록";
 
-            ArrayList list = new ArrayList();
-            list.Add(new Constants.USState("업소명", "N"));
-            list.Add(new Constants.USState("고객번호", "C"));
-            list.Add(new Constants.USState("기사", "D"));
-            list.Add(new Constants.USState("메모", "M"));
-            searchItem.DataSource = list;
-            searchItem.DisplayMember = "LName";
-            searchItem.ValueMember = "SName";
+            SetSearchItems("업소명", "N", "고객번호", "C", "기사", "D", "메모", "M");
 
             AddButton("파일다운", btnDown_Click);
             AddButton("기사검색", btnDriver_Click);

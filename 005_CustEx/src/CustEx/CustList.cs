@@ -1,6 +1,7 @@
 #region Imports
 
 using System;
+using System.Collections;
 using System.Data;
 using System.Drawing;
 using System.IO;
@@ -250,6 +251,19 @@ namespace CustEx
             mSortOrder = mSortOrder == "asc" ? "desc" : "asc";
             listCust.ListViewItemSorter = new ListViewItemComparer(e.Column, mSortOrder, listCust.Columns[e.Column].Text);
             listCust.Sort();
+        }
+
+        /// <summary>
+        /// 검색항목 콤보박스: (표시, 값) 쌍을 차례로
+        /// </summary>
+        protected void SetSearchItems(params string[] pItems)
+        {
+            ArrayList list = new ArrayList();
+            for (int i = 0; i + 1 < pItems.Length; i += 2)
+                list.Add(new Constants.USState(pItems[i], pItems[i + 1]));
+            searchItem.DataSource = list;
+            searchItem.DisplayMember = "LName";
+            searchItem.ValueMember = "SName";
         }
 
         protected string SearchItemValue()
