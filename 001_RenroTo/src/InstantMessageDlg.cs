@@ -13,8 +13,6 @@ namespace RenroTo
     {
         public bool isClose;
         private MainFrame m_Parent;
-        private InstantMessageBoxDlg m_MessageBox;
-        private bool m_isFromBox;
         private int m_nMode;
         private string m_UserIds;
         private Label lblUser;
@@ -26,8 +24,6 @@ namespace RenroTo
         {
             this.InitializeComponent();
             this.m_Parent = _Parent;
-            this.m_MessageBox = _MessageBox;
-            this.m_isFromBox = isFromBox;
             this.SetMode(nMode);
         }
 

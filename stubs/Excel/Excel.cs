@@ -11,7 +11,7 @@ namespace Microsoft.Office.Interop.Excel
 {
     public enum XlFileFormat { xlWorkbookNormal = -4143 }
 
-    public enum XlSaveAsAccessMode { xlNoChange = 1, xlShared = 2, xlExclusive = 3 }
+    public enum XlSaveAsAccessMode { xlNoChange = 1 }
 
     public class ApplicationClass
     {

@@ -10,10 +10,9 @@
 //                         이용횟수 취소횟수 한도액 한도사용액 최초이용일 최근이용일 등록일 사용여부
 //   SelectPlace           custseq(place ID) hiddenId 번호 지사명 업소명 업소구분 고객번호 대표자 콜금액 기사ID
 //                         기사명 이용횟수 취소횟수 최초이용일 최근이용일 SMS수신 메모
-//   SelectAreaCustList,   custseq hiddenId 번호 지사명 고객번호 고객명 현마일리지 이용횟수 최근이용일
-//   SelectMileageWithdraw (the second only customers with points)
+//   SelectMileageWithdraw custseq hiddenId 번호 지사명 고객번호 고객명 현마일리지 이용횟수 최근이용일
+//                         (only customers with points)
 //   GetBranchGroup        CD NM CNT (group ID, group name, customers in it)
-//   GetSearchSosok        CD NM
 // Dates are kept as yyyy-MM-dd (yyyy-MM-dd HH:mm:ss for times); a date argument may be in any common form.
 using System;
 using System.Collections.Generic;
@@ -284,25 +283,14 @@ namespace Backend
             return Set(res);
         }
 
-        public DataSet SelectAreaCustList(string pArea, string pCity, string pHead, string pBranch, string pUsrBranchID, string pUnionId,
-            string pUserId, string pSearchItem, string pSearchValue, string pDbName)
-        {
-            return MileageCustList(pBranch, pUsrBranchID, pUnionId, pSearchItem, pSearchValue, false);
-        }
-
         public DataSet SelectMileageWithdraw(string pArea, string pCity, string pHead, string pBranch, string pUsrBranchID, string pUnionId,
             string pUserId, string pSearchItem, string pSearchValue, string pDbName)
-        {
-            return MileageCustList(pBranch, pUsrBranchID, pUnionId, pSearchItem, pSearchValue, true);
-        }
-
-        DataSet MileageCustList(string pBranch, string pUsrBranchID, string pUnionId, string pSearchItem, string pSearchValue, bool withPoints)
         {
             HashSet<string> scope = Scope(pBranch, pUsrBranchID, pUnionId);
             DataTable res = Table("custseq", "hiddenId", "번호", "지사명", "고객번호", "고객명", "현마일리지", "이용횟수", "최근이용일");
             foreach (DataRow r in Customers.Rows)
             {
-                if (!scope.Contains((string)r["branchId"]) || (withPoints && Num(r["mileage"]) <= 0)) continue;
+                if (!scope.Contains((string)r["branchId"]) || Num(r["mileage"]) <= 0) continue;
                 if (!ItemMatch(r, pSearchItem, pSearchValue)) continue;
                 res.Rows.Add(r["custSeq"], r["branchId"], (res.Rows.Count + 1).ToString(), BranchName((string)r["branchId"]), r["cid1"],
                     r["custName"], r["mileage"], r["useCnt"], r["lastDay"]);
@@ -320,14 +308,6 @@ namespace Backend
                 res.Rows.Add(g["groupId"], g["groupName"], cnt.ToString());
             }
             return Set(res);
-        }
-
-        // Choice lists of the organisation (B = branches ...) as CD/NM: the common service's procedure.
-        public DataSet GetSearchSosok(string pLType, string pSType, string pArea, string pCity, string pHead, string pUserId)
-        {
-            string param = "ListType,string," + pLType + "|SearchType,string," + pSType + "|FindAreaCode,string," + pArea
-                + "|FindCityCode,string," + pCity + "|FindHeadID,string," + pHead + "|UserID,string," + pUserId + "|";
-            return new CS_Comn_Biz(db).Comn_NTx_DataSet("sp_cmm_getUserSosok", "INT_Main", param, 0, "", pUserId);
         }
 
         // The SMS check before an export, kept by the common service: "workSeq^mobile^code", or "^^" when the

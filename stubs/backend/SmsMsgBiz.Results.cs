@@ -20,7 +20,7 @@ namespace Backend
     {
         #region refusals
 
-        DataTable DenyTable { get { return ResultsHelp.T(db, "sms_deny", "branchId", "cid", "sysYN", "adverYN", "rejectDate", "insertId"); } }
+        DataTable DenyTable { get { return SendTable("sms_deny", "branchId", "cid", "sysYN", "adverYN", "rejectDate", "insertId"); } }
 
         // The branches a search covers: the one asked for, else those of the head asked for, else the user's.
         HashSet<string> SearchBranches(string pHead, string pBranch, string pUserBranchID)
@@ -84,7 +84,8 @@ namespace Backend
             HashSet<string> branches = SearchBranches(pSearchHead, pSearchBranch, pUserBranchID);
             // A search by branch name alone looks through every branch of the user's union.
             if (string.IsNullOrEmpty(pSearchBranch) && string.IsNullOrEmpty(pSearchHead) && pSearchType == "BranchName")
-                branches = new HashSet<string>(DenyTable.Rows.Cast<DataRow>().Select(r => (string)r["branchId"]));
+                branches = new HashSet<string>(db["cmm_branch"].Rows.Cast<DataRow>().Where(b => db["cmm_head"].Rows.Cast<DataRow>()
+                    .Any(h => (string)h["HEAD_ID"] == (string)b["HEAD_ID"] && (string)h["UNION_ID"] == pUnionID)).Select(b => (string)b["BRANCH_ID"]));
             DataTable res = RejectShape();
             foreach (DataRow d in DenyTable.Rows)
             {
@@ -106,7 +107,7 @@ namespace Backend
             if (cids.Count == 0) return "거부 할 대상이 없습니다";
             if (!pSysYN && !pAdverYN) return "거부 할 문자를 선택하십시오";
             DataTable deny = DenyTable;
-            string now = ResultsHelp.Now();
+            string now = Now();
             foreach (string cid in cids)
             {
                 DataRow d = deny.Rows.Cast<DataRow>().FirstOrDefault(r => (string)r["branchId"] == pBranchId && ResultsHelp.Digits((string)r["cid"]) == cid);
@@ -228,25 +229,12 @@ namespace Backend
     // Helpers of the results part (kept apart from the send part's members).
     static class ResultsHelp
     {
-        // The named table, created (or given the missing columns) when the seed has no row for it.
-        public static DataTable T(Db db, string name, params string[] cols)
-        {
-            DataTable t = db[name];
-            if (t == null) { t = new DataTable(name); db.Data.Tables.Add(t); }
-            foreach (string c in cols)
-                if (!t.Columns.Contains(c)) t.Columns.Add(c, typeof(string)).ColumnMapping = MappingType.Element;
-            foreach (DataColumn c in t.Columns) c.DefaultValue = "";
-            return t;
-        }
-
         public static DataSet Set(DataTable t)
         {
             DataSet ds = new DataSet("NewDataSet");
             ds.Tables.Add(t);
             return ds;
         }
-
-        public static string Now() { return DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"); }
 
         public static string Digits(string s) { return new string((s ?? "").Where(char.IsDigit).ToArray()); }
 

@@ -11,7 +11,7 @@ namespace Tests
 {
     // Runs test bodies on one UI thread that lives as long as the tests, so that background workers report
     // back to it (Mono's Windows Forms posts to the thread that first made the synchronization context).
-    // The thread starts with the first Run; the other helpers work on any thread.
+    // The thread starts with the first Run; the other members work on any thread.
     static class Ui
     {
         static System.Collections.Concurrent.BlockingCollection<Action> work;

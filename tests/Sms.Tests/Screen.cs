@@ -13,7 +13,7 @@ using PelneTra;
 
 namespace Sms.Tests
 {
-    // The send screen as the program hosts it, with helpers to drive it on the UI thread.
+    // The send screen as the program hosts it, and the steps that drive it on the UI thread.
     static class Screen
     {
         public static SmsSend Open(Form host, string id = "admin", string pw = "1234")
@@ -100,14 +100,11 @@ namespace Sms.Tests
         }
     }
 
-    // Answers the program's own dialogs shown on this thread: the send confirmation, the range dialog and the
-    // login dialog.
+    // Answers the program's own dialogs shown on this thread: the send confirmation and the range dialog.
     sealed class Dialogs : IDisposable
     {
         public readonly List<string> Seen = new List<string>();
         public int RangeStart = 1, RangeEnd = 1;
-        public string Id = "admin", Pw = "1234";
-        public bool Confirm = true;
         readonly Timer timer = new Timer { Interval = 50 };
 
         public Dialogs()
@@ -120,7 +117,7 @@ namespace Sms.Tests
                     if (f is SmsNoti)
                     {
                         Seen.Add(f.Text);
-                        if (Confirm) Ui.Click(Ui.Field<Button>(f, "btnSend")); else f.DialogResult = DialogResult.Cancel;
+                        Ui.Click(Ui.Field<Button>(f, "btnSend"));
                     }
                     else if (f is SelectForm)
                     {

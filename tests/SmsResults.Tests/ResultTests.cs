@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
 using Tests;
@@ -65,23 +64,6 @@ namespace SmsResults.Tests
             Ui.Click(Ui.Field<CheckBox>(target, "chkAll"));
         }
 
-        // Answers the target's save dialog with the path once it shows.
-        static Timer SaveAs(SmsResultTarget target, string path)
-        {
-            Timer t = new Timer { Interval = 50 };
-            t.Tick += delegate
-            {
-                SaveFileDialog dialog = Ui.Field<SaveFileDialog>(target, "saveFile");
-                Form form = (Form)typeof(CommonDialog).GetField("form", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog);
-                if (form == null || !form.Visible) return;
-                t.Stop();
-                ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog)).Text = path;
-                typeof(FileDialog).GetMethod("OnClickOpenSaveButton", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(dialog, new object[] { null, EventArgs.Empty });
-            };
-            t.Start();
-            return t;
-        }
-
         static int GroupCount(string branch, string group)
         {
             DataSet ds = new CustEx.CustMngBiz().GetBranchGroup(branch, "1", "");
@@ -132,18 +114,14 @@ namespace SmsResults.Tests
                 {
                     SmsResultTarget target = OpenGroup(host, admin, id);
                     // A file that cannot be written is reported, and not as a success.
-                    using (SaveAs(target, Path.Combine(file, "x.csv")))
-                    {
-                        Ui.Click(Ui.Field<Button>(target, "btnExcel"));
-                        Ui.Until(() => boxes.Has("고객파일다운이 실패되었습니다"), "the failed export");
-                        WaitIdle(target);
-                    }
+                    boxes.SaveAs(Ui.Field<SaveFileDialog>(target, "saveFile"), Path.Combine(file, "x.csv"));
+                    Ui.Click(Ui.Field<Button>(target, "btnExcel"));
+                    Ui.Until(() => boxes.Has("고객파일다운이 실패되었습니다"), "the failed export");
+                    WaitIdle(target);
                     Assert.False(boxes.Has("엑셀다운성공"));
-                    using (SaveAs(target, file))
-                    {
-                        Ui.Click(Ui.Field<Button>(target, "btnExcel"));
-                        Ui.Until(() => boxes.Has("엑셀다운성공"), "the export");
-                    }
+                    boxes.SaveAs(Ui.Field<SaveFileDialog>(target, "saveFile"), file);
+                    Ui.Click(Ui.Field<Button>(target, "btnExcel"));
+                    Ui.Until(() => boxes.Has("엑셀다운성공"), "the export");
                     target.Dispose();
                 }
             });
@@ -182,11 +160,9 @@ namespace SmsResults.Tests
                     Assert.False(File.Exists(file));
 
                     code.Text = auth.mValidNum;
-                    using (SaveAs(target, file))
-                    {
-                        Ui.Click(Ui.Field<Button>(auth, "btnConfirm"));
-                        Ui.Until(() => boxes.Has("엑셀다운성공"), "the export");
-                    }
+                    boxes.SaveAs(Ui.Field<SaveFileDialog>(target, "saveFile"), file);
+                    Ui.Click(Ui.Field<Button>(auth, "btnConfirm"));
+                    Ui.Until(() => boxes.Has("엑셀다운성공"), "the export");
                     target.Dispose();
                 }
             });

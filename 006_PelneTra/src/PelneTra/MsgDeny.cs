@@ -59,7 +59,9 @@ namespace PelneTra
 
                 if (mSendCnt == 9999)
                 {
-                    mResult = msgBiz.BulkSmsDeny(mBranchId, oSendCnt.ToString(), mSysYN, mAdverYN, "I", mUserInfo.mUnionID, mUserInfo.mUserID, mUserInfo.mBranchID, 21);
+                    string reply = msgBiz.BulkSmsDeny(mBranchId, oSendCnt.ToString(), mSysYN, mAdverYN, "I", mUserInfo.mUnionID, mUserInfo.mUserID, mUserInfo.mBranchID, 21);
+                    // A refusal from an earlier batch is kept, so a later successful batch cannot hide it.
+                    if (mResult == "") { mResult = reply; }
                     mSendCnt = 0;
                     oSendCnt = new StringBuilder("");
                 }
@@ -67,7 +69,8 @@ namespace PelneTra
 
             if (oSendCnt.ToString() != "")
             {
-                mResult = msgBiz.BulkSmsDeny(mBranchId, oSendCnt.ToString(), mSysYN, mAdverYN, "I", mUserInfo.mUnionID, mUserInfo.mUserID, mUserInfo.mBranchID, 21);
+                string reply = msgBiz.BulkSmsDeny(mBranchId, oSendCnt.ToString(), mSysYN, mAdverYN, "I", mUserInfo.mUnionID, mUserInfo.mUserID, mUserInfo.mBranchID, 21);
+                if (mResult == "") { mResult = reply; }
             }
         }
 

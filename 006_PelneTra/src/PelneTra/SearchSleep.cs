@@ -37,7 +37,7 @@ namespace PelneTra
             ddlPeriodDate.DisplayMember = "LName";
             ddlPeriodDate.ValueMember = "SName";
 
-            // CommonUtil.ShareInfo wins over CommonUtil.UserInfo for the initial head and branch, but mUserInfo is still
+            // ShareInfo wins over UserInfo for the initial head and branch, but mUserInfo is still
             // read by every list load, so it must be set either way.
             if (mShareInfo != null)
             {

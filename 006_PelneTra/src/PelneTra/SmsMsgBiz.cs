@@ -239,27 +239,5 @@ namespace PelneTra {
                         proSeq});
             return ((string)(results[0]));
         }
-        
-        /// <remarks/>
-        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("https://service.example/ServiceWeb/Sms/GetBranchGroup", RequestNamespace="https://service.example/ServiceWeb/Sms/", ResponseNamespace="https://service.example/ServiceWeb/Sms/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
-        public System.Data.DataSet GetBranchGroup(string pBranchID, string pType) {
-            object[] results = this.Invoke("GetBranchGroup", new object[] {
-                        pBranchID,
-                        pType});
-            return ((System.Data.DataSet)(results[0]));
-        }
-        
-        /// <remarks/>
-        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("https://service.example/ServiceWeb/Sms/SaveCustGroupBulk", RequestNamespace="https://service.example/ServiceWeb/Sms/", ResponseNamespace="https://service.example/ServiceWeb/Sms/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
-        public string SaveCustGroupBulk(string pBranch, string pGroupType, string pData, string userId, string userBranch, int proSeq) {
-            object[] results = this.Invoke("SaveCustGroupBulk", new object[] {
-                        pBranch,
-                        pGroupType,
-                        pData,
-                        userId,
-                        userBranch,
-                        proSeq});
-            return ((string)(results[0]));
-        }
     }
 }
