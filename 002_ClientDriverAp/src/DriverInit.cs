@@ -75,7 +75,7 @@ namespace Client.Driver.Ap
         /// </summary>
         private void LoginThread()
         {
-            // Application.Exit runs on the UI thread, which owns the forms it closes.
+            // The refusal box and Application.Exit run on the UI thread, which owns the forms.
             clsInfo.UserInfo mInfo;
             // Login data is "id pw" split on single spaces: "abc 123" gives id "abc" and pw "123".
             // Parts after the second are ignored, and a double space leaves pw empty.
@@ -90,14 +90,12 @@ namespace Client.Driver.Ap
                 mUserInfo = mInfo;
                 if (mInfo == null)
                 {
-                    MessageBox.Show("[로그인실패]주문접수CS로그인해주십시오", "기사관리");
-                    this.Invoke(new CloseDelegate(Application.Exit));
+                    this.Invoke((MethodInvoker)delegate { MessageBox.Show("[로그인실패]주문접수CS로그인해주십시오", "기사관리"); Application.Exit(); });
                     return;
                 }
                 if (mInfo.mResult != "")
                 {
-                    MessageBox.Show(mInfo.mResult, "기사관리");
-                    this.Invoke(new CloseDelegate(Application.Exit));
+                    this.Invoke((MethodInvoker)delegate { MessageBox.Show(mInfo.mResult, "기사관리"); Application.Exit(); });
                     return;
                 }
                 // Invoke blocks this thread until BindDriver finishes on the UI thread, which must
@@ -106,8 +104,7 @@ namespace Client.Driver.Ap
             }
             else
             {
-                MessageBox.Show("주문접수CS로그인해주십시오-x", "기사관리");
-                this.Invoke(new CloseDelegate(Application.Exit));
+                this.Invoke((MethodInvoker)delegate { MessageBox.Show("주문접수CS로그인해주십시오-x", "기사관리"); Application.Exit(); });
                 return;
             }
         }

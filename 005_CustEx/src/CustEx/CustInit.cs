@@ -103,7 +103,7 @@ namespace CustEx
             }
         }
         /// <summary>
-        /// 다른 프로그램에서 로그인 했는 지 기다림. 프로그램 종료(Application.Exit)는 메시지 루프가 도는 UI 스레드에서 한다.
+        /// 다른 프로그램에서 로그인 했는 지 기다림. 거부 메시지와 프로그램 종료(Application.Exit)는 메시지 루프가 도는 UI 스레드에서 한다.
         /// </summary>
         private void LoginThread()
         {
@@ -117,14 +117,12 @@ namespace CustEx
                 mUserInfo = mInfo;
                 if (mInfo == null)
                 {
-                    MessageBox.Show("[로그인실패]주문접수CS로그인해주십시오", "고객관리");
-                    this.Invoke(new CloseDelegate(Application.Exit));
+                    this.Invoke((MethodInvoker)delegate { MessageBox.Show("[로그인실패]주문접수CS로그인해주십시오", "고객관리"); Application.Exit(); });
                     return;
                 }
                 if (mInfo.mResult != "")
                 {
-                    MessageBox.Show(mInfo.mResult, "고객관리");
-                    this.Invoke(new CloseDelegate(Application.Exit));
+                    this.Invoke((MethodInvoker)delegate { MessageBox.Show(mInfo.mResult, "고객관리"); Application.Exit(); });
                     return;
                 }
                 // 메인화면은 UI 스레드에서 만든다
@@ -132,8 +130,7 @@ namespace CustEx
             }
             else
             {
-                MessageBox.Show("주문접수CS로그인해주십시오-x", "고객관리");
-                this.Invoke(new CloseDelegate(Application.Exit));
+                this.Invoke((MethodInvoker)delegate { MessageBox.Show("주문접수CS로그인해주십시오-x", "고객관리"); Application.Exit(); });
                 return;
             }
         }
