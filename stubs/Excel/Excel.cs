@@ -1,7 +1,7 @@
 // Stand-in for the spreadsheet application's automation assembly (Microsoft.Office.Interop.Excel): only the
-// members that PelneTra's sample export calls. Cell values are kept per sheet, and SaveAs writes them to the
-// file as a SpreadsheetML (XML spreadsheet) workbook, which the spreadsheet application opens. A leading
-// apostrophe marks a value as text, as in the application, and is not stored.
+// members that PelneTra's sample export and CustEx's file exports call. Cell values are kept per sheet, and
+// SaveAs writes them to the file as a SpreadsheetML (XML spreadsheet) workbook, which the spreadsheet
+// application opens. A leading apostrophe marks a value as text, as in the application, and is not stored.
 using System;
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
@@ -116,8 +116,10 @@ namespace Microsoft.Office.Interop.Excel
         // Row and column from 1; the column also as letters ("A", "AB").
         public object get_Item(object RowIndex, object ColumnIndex)
         {
-            return new Range(mSheet, Convert.ToInt32(RowIndex), Column(ColumnIndex));
+            return new Range(mSheet, Convert.ToInt32(RowIndex), ColumnNumber(ColumnIndex));
         }
+
+        public int Column { get { return mColumn; } }
 
         public object Value2
         {
@@ -136,7 +138,7 @@ namespace Microsoft.Office.Interop.Excel
             }
         }
 
-        static int Column(object c)
+        static int ColumnNumber(object c)
         {
             string s = c.ToString();
             int n;

@@ -75,15 +75,15 @@ namespace CustEx.Tests
             });
         }
 
+        // With nothing handed over, the program's own start shows the one refusal and ends.
         [Fact]
         public void NoHandOverGivesLoadFailure()
         {
             Environment.SetEnvironmentVariable("ORDER_LOGIN", null);
             Run(ui =>
             {
-                CustInit init = new CustInit();
-                Assert.True(init.IsDisposed);
-                Assert.True(ui.Has("고객관리: [로드실패]주문접수CS로그인해주십시오"));
+                typeof(CustInit).Assembly.EntryPoint.Invoke(null, null);
+                Assert.Equal(new[] { "고객관리: [로드실패]주문접수CS로그인해주십시오" }, ui.Seen);
             });
         }
 
@@ -179,7 +179,7 @@ namespace CustEx.Tests
                     Assert.True(auth.IsDisposed);
                     main.Dispose();
                 });
-                string[] lines = File.ReadAllLines(file, Encoding.GetEncoding("euc-kr"));
+                string[] lines = Screens.Sheet(file);
                 Assert.Contains("고객번호", lines[0].Split('\t'));
                 Assert.Contains(lines, l => l.Contains("010-9012-3456") && l.Contains("강동원"));
                 Assert.DoesNotContain(lines, l => l.Contains("김민수"));
@@ -206,7 +206,7 @@ namespace CustEx.Tests
                     Assert.True(ui.Has("파일다운이 완료되었습니다"));
                     main.Dispose();
                 });
-                Assert.Contains(File.ReadAllLines(file, Encoding.GetEncoding("euc-kr")), l => l.Contains("김민수"));
+                Assert.Contains(Screens.Sheet(file), l => l.Contains("김민수"));
             }
             finally
             {

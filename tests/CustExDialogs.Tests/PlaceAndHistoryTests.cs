@@ -1,7 +1,8 @@
 using System;
+using System.Data;
 using System.IO;
 using System.Linq;
-using System.Text;
+using System.Reflection;
 using System.Windows.Forms;
 using CustEx;
 using CustEx.Common;
@@ -44,7 +45,7 @@ namespace CustExDialogs.Tests
             });
         }
 
-        // The sample file holds the nine headers an import reads. (Reading it back goes through the Windows
+        // The sample workbook holds the nine headers an import reads. (Reading it back goes through the Windows
         // spreadsheet providers, which this machine lacks.)
         [Fact]
         public void SampleFileForTheImport()
@@ -60,9 +61,42 @@ namespace CustExDialogs.Tests
                     boxes.SaveAs(Ui.Field<SaveFileDialog>(dialog, "saveFile"), file);
                     Ui.Click(Ui.Field<Control>(dialog, "btnExcel"));
                     Assert.True(boxes.Has("샘플파일저장: 저장되었습니다."));
-                    string[] lines = File.ReadAllLines(file, Encoding.GetEncoding("euc-kr"));
+                    string[] lines = Screens.Sheet(file);
                     File.Delete(file);
-                    Assert.Equal("지사ID\t고객명\t고객번호\t기사명\t출발지\t도착지\t운행상태\t요금\t접수시간", lines[0]);
+                    Assert.Equal(new[] { "지사ID\t고객명\t고객번호\t기사명\t출발지\t도착지\t운행상태\t요금\t접수시간" }, lines);
+                    Screens.Close(main);
+                }
+            });
+        }
+
+        // After an import whose rows the back end refuses, 실패파일다운로드 writes them with their 결과. The
+        // refused rows come from the back end as the import's worker takes them, since the import's own read
+        // of the workbook needs the Windows spreadsheet providers.
+        [Fact]
+        public void FailFileHoldsTheRefusedRowsWithTheirReason()
+        {
+            Ui.Run(() =>
+            {
+                using (Boxes boxes = new Boxes())
+                {
+                    CustMain main = Screens.Open();
+                    Screens.Select(main.custData1, "고객번호");
+                    CustHisRegs dialog = Screens.OpenDialog<CustHisRegs>(main.custData1, "이력등록");
+                    DataTable fail = Commons.GetColumn("his");
+                    foreach (DataRow r in new CustMngBiz().BulkSaveCustHis(1, "B001^홍길동^010-0000-0001^이대리^역삼^서초^완료^12000^2026-12-10 23:10|",
+                        "admin", "B001", 21, "").Tables[0].Rows)
+                        fail.Rows.Add(r.ItemArray);
+                    typeof(CustHisRegs).GetField("mFailTable", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(dialog, fail);
+
+                    string file = Path.Combine(Path.GetTempPath(), "fail-" + Guid.NewGuid().ToString("N") + ".xls");
+                    boxes.SaveAs(Ui.Field<SaveFileDialog>(dialog, "saveFile"), file);
+                    Ui.Click(Ui.Field<Control>(dialog, "btnFail"));
+                    Assert.True(boxes.Has("실패파일저장: 저장되었습니다."));
+                    string[] lines = Screens.Sheet(file);
+                    File.Delete(file);
+                    Assert.Equal(new[] { "지사ID\t고객명\t고객번호\t기사명\t출발지\t도착지\t운행상태\t요금\t접수시간\t결과",
+                        "B001\t홍길동\t010-0000-0001\t이대리\t역삼\t서초\t완료\t12000\t2026-12-10 23:10\t고객정보없음" }, lines);
+                    Assert.True(dialog.IsDisposed);
                     Screens.Close(main);
                 }
             });

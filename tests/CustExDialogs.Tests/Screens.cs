@@ -1,5 +1,6 @@
 using System.Linq;
 using System.Windows.Forms;
+using System.Xml.Linq;
 using CustEx;
 using Tests;
 using CustEx.Common;
@@ -48,6 +49,13 @@ namespace CustExDialogs.Tests
             Ui.Until(() => (dialog = Ui.Open<T>()) != null && dialog.Visible, typeof(T).Name + " (rows " + screen.GetListCust().Items.Count
                 + ", selected " + screen.GetListCust().SelectedItems.Count + ", open " + string.Join(",", Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name + ":" + f.Text)) + ")");
             return dialog;
+        }
+
+        // The rows of a workbook that an export wrote, each as its cells joined by tabs.
+        public static string[] Sheet(string file)
+        {
+            return XDocument.Load(file).Descendants().Where(e => e.Name.LocalName == "Row")
+                .Select(r => string.Join("\t", r.Elements().Select(c => c.Value))).ToArray();
         }
 
         public static void Close(CustMain main)

@@ -33,8 +33,9 @@ namespace CustEx {
                 // Count includes this process, so fewer than two means no other copy is running.
                 // Two copies starting at once can each see both and both exit.
                 if(proc.Length < 2) {
+                    // The constructor disposes the form when no login can be asked for; the program then ends.
                     CustInit obj = new CustInit();
-                    Application.Run(obj);
+                    if(!obj.IsDisposed) Application.Run(obj);
 
                 } else {
                     //문서 다중 실행 방지 

@@ -2,10 +2,9 @@
 
 using System;
 using System.Data;
-using System.IO;
-using System.Text;
 using System.Windows.Forms;
 using CustEx.Properties;
+using Excel = Microsoft.Office.Interop.Excel;
 
 #endregion
 
@@ -244,27 +243,34 @@ namespace CustEx.Common
         }
 
         /// <summary>
-        /// 표 저장 (컬럼명 + 행, 탭 구분, euc-kr)
+        /// 표 저장 : 엑셀 통합문서 첫 줄에 컬럼명 (pLastCol 열까지, ""이면 모든 열), 그 아래에 행.
+        /// 값은 앞에 ' 를 붙여 텍스트로 넣어 번호의 앞자리 0 이 남는다
         /// </summary>
         public static bool Export2Fail(DataTable pTable, string pFileName, object pOwner, string pType, string pLastCol)
         {
+            Excel.ApplicationClass app = null;
             try
             {
-                using (StreamWriter sw = new StreamWriter(pFileName, false, Encoding.GetEncoding("euc-kr")))
+                object missing = Type.Missing;
+                app = new Excel.ApplicationClass();
+                Excel.Workbook book = app.Workbooks.Add(missing);
+                Excel.Worksheet sheet = (Excel.Worksheet)book.Worksheets["Sheet1"];
+                int cols = pTable.Columns.Count;
+                if (pLastCol != "") cols = Math.Min(cols, ((Excel.Range)sheet.Cells.get_Item(1, pLastCol)).Column);
+                for (int c = 0; c < cols; c++)
                 {
-                    string[] cols = new string[pTable.Columns.Count];
-                    for (int i = 0; i < cols.Length; i++) cols[i] = pTable.Columns[i].ColumnName;
-                    sw.WriteLine(string.Join("\t", cols));
-                    foreach (DataRow dr in pTable.Rows)
-                    {
-                        for (int i = 0; i < cols.Length; i++) cols[i] = dr[i].ToString().Replace("\t", " ");
-                        sw.WriteLine(string.Join("\t", cols));
-                    }
+                    sheet.Cells[1, c + 1] = pTable.Columns[c].ColumnName;
+                    for (int r = 0; r < pTable.Rows.Count; r++) sheet.Cells[r + 2, c + 1] = "'" + pTable.Rows[r][c].ToString();
                 }
+                // 경고를 끄면 같은 이름의 파일을 묻지 않고 덮어쓴다
+                app.DisplayAlerts = false;
+                book.SaveAs(pFileName, Excel.XlFileFormat.xlWorkbookNormal, missing, missing, missing, missing, Excel.XlSaveAsAccessMode.xlNoChange, missing, missing, missing, missing, missing);
+                app.Quit();
                 return true;
             }
             catch (Exception)
             {
+                if (app != null) app.Quit();
                 return false;
             }
         }
