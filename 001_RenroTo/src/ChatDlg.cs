@@ -270,11 +270,11 @@ namespace RenroTo
 
         /// <summary>
         /// A close by the user asks the server to leave the channel; its answer sets isClose and
-        /// closes the window.
+        /// closes the window. Once the program exits, the window closes at once.
         /// </summary>
         protected override void OnClosing(CancelEventArgs e)
         {
-            if (!this.isClose)
+            if (!this.isClose && !this.m_Parent.isProgramExit)
             {
                 e.Cancel = true;
                 this.m_Parent.m_XSocket.REQ_CloseChat(base.Tag.ToString());

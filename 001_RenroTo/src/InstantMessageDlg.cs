@@ -137,11 +137,11 @@ namespace RenroTo
 
         /// <summary>
         /// A memo being written is only hidden when the user closes it, so that the main window can
-        /// show it again; the send answer sets isClose and closes it.
+        /// show it again; the send answer sets isClose and closes it. Once the program exits, it closes.
         /// </summary>
         protected override void OnClosing(CancelEventArgs e)
         {
-            if ((this.m_nMode == 0) && !this.isClose)
+            if ((this.m_nMode == 0) && !this.isClose && !this.m_Parent.isProgramExit)
             {
                 e.Cancel = true;
                 base.Hide();

@@ -19,7 +19,7 @@ namespace Messenger.Tests
             this.server = server;
         }
 
-        static TreeNode Node(Client c, string tag)
+        internal static TreeNode Node(Client c, string tag)
         {
             foreach (TreeNode g in c.Form.tvUserList.Nodes)
             {
@@ -30,7 +30,7 @@ namespace Messenger.Tests
             return null;
         }
 
-        static int Status(Client c, string tag)
+        internal static int Status(Client c, string tag)
         {
             TreeNode n = Node(c, tag);
             return n == null ? -1 : n.ImageIndex;
@@ -41,7 +41,7 @@ namespace Messenger.Tests
             c.Until(() => c.Find("lblMyInfo").Text == name && c.Form.tvUserList.Nodes.Count > 0, "login of " + name);
         }
 
-        static ChatDlg Chat(Client c)
+        internal static ChatDlg Chat(Client c)
         {
             return Client.WaitForm<ChatDlg>(d => d.m_Parent == c.Form);
         }
@@ -292,6 +292,8 @@ namespace Messenger.Tests
     [Collection("messenger exit")]
     public class ExitTests
     {
+        // The options, the tray and the about box; then 종료, with a chat window open and a memo draft hidden,
+        // ends the program and leaves the settings in the ini.
         [Fact]
         public void OptionsTrayAboutAndExitSavingTheIni()
         {
@@ -315,10 +317,39 @@ namespace Messenger.Tests
             Assert.Contains("김기사 (user1)", (string)about.Invoke((Func<string>)(() => ((Label)Client.Field(about, "lblInfo")).Text)));
             about.Invoke((Action)(() => about.Close()));
 
+            // A memo draft closed unsent (hidden), and a chat window left open.
+            a.Do(() =>
+            {
+                foreach (TreeNode g in a.Form.tvUserList.Nodes)
+                    foreach (TreeNode u in g.Nodes) u.Checked = u.Tag.ToString() == "Uadmin";
+                ((Button)a.Find("btMessage")).PerformClick();
+            });
+            InstantMessageDlg memo = Client.WaitForm<InstantMessageDlg>(d => (MainFrame)Client.Field(d, "m_Parent") == a.Form);
+            memo.Invoke((Action)(() => memo.Close()));
+            Assert.False(a.Get(() => memo.IsDisposed || memo.Visible));
+            ChatDlg chat;
+            using (Client b = new Client("user2", "2222"))
+            {
+                JobTests.Login(b, "박상담");
+                a.Until(() => JobTests.Status(a, "Uuser2") == 2, "contact online");
+                a.Do(() =>
+                {
+                    JobTests.Node(a, "Uadmin").Checked = false;
+                    JobTests.Node(a, "Uuser2").Checked = true;
+                    ((Button)a.Find("btChat")).PerformClick();
+                });
+                chat = JobTests.Chat(a);
+            }
+
             int x0 = a.Get(() => a.Form.m_MainPosX);
             Thread socket = a.Form.m_XSocket.m_Thread;
             a.Post(() => ((ToolStripMenuItem)Client.Field(a.Form, "menuExit")).PerformClick());
             Assert.True(socket.Join(10000), "receive thread stops");
+            // Application.Exit ends the message loop once it has closed every window; a window that cancels
+            // its close stops it.
+            Func<bool> closed = () => chat.IsDisposed && memo.IsDisposed;
+            for (int i = 0; i < 100 && !closed(); i++) Thread.Sleep(100);
+            Assert.True(closed(), "every window closes");
             string ini = File.ReadAllText(AppDomain.CurrentDomain.BaseDirectory + "RenroTo.ini");
             Assert.Contains("[SOUND]\r\nInit=1", ini);
             Assert.Contains("[VISIBLE]\r\nVis=1", ini);
