@@ -1,6 +1,6 @@
 # Sourced by the start scripts in this folder: builds what is missing, sets up the Win32 shim and the
-# settings, starts the back-end stand-in unless it already runs, and runs a program with Mono under Xvfb
-# when there is no display.
+# settings, starts the back-end stand-in on BACKEND_PORT (default 8090) unless it already runs and points the
+# programs at it, and runs a program with Mono under Xvfb when there is no display.
 ROOT="$(cd "$(dirname "${BASH_SOURCE[0]}")/../.." && pwd)"
 export LD_LIBRARY_PATH="$ROOT/stubs/win32${LD_LIBRARY_PATH:+:$LD_LIBRARY_PATH}"
 export MONO_IOMAP=all MONO_WINFORMS_XIM_STYLE=disabled
@@ -35,6 +35,8 @@ start_backend() {
     nohup mono "$ROOT/stubs/backend/bin/Debug/Backend.exe" "$BACKEND_PORT" > "${TMPDIR:-/tmp}/backend.log" 2>&1 &
     for _ in $(seq 50); do port_open "$BACKEND_PORT" && break; sleep 0.2; done
   fi
+  # The programs call the back end at [TEST] URL_SERVER of the Dorrivel.ini beside them.
+  sed -i "s|^URL_SERVER=[^\r]*|URL_SERVER=http://127.0.0.1:$BACKEND_PORT|" "$ROOT"/0*/bin/Debug/Dorrivel.ini
 }
 
 # run_gui EXE [ARGS...]: runs the program from its own folder, so that it finds its ini files there.

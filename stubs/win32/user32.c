@@ -2,7 +2,10 @@
    through System.Windows.Forms.XplatUI, plus the stand-in of the order-taking program (주문접수CS).
    When the environment variable ORDER_LOGIN holds "id pw", FindWindow finds that program's window
    (classes DorrivelI, CylarioSystemI, CallmartI), and its message 0x6BE (or 1702) is answered with
-   WM_COPYDATA carrying the ASCII bytes of "id pw", no NUL, sent to the window handle in wParam. */
+   WM_COPYDATA carrying the ASCII bytes of "id pw", no NUL, sent to the window handle in wParam.
+   When ORDER_SEARCH holds "head branch", that program also shares its search: the first look for its
+   window writes "head\1branch" into the 512-byte named memory Dorrivel_Search_Info. Mono keeps named
+   memory inside one process, so it is made in the program's own runtime. */
 #include "monocall.h"
 #include <stdlib.h>
 #include <string.h>
@@ -33,6 +36,63 @@ static int order_window(uintptr_t hwnd)
     return (int)(hwnd - FAKE_HWND_BASE - 1);
 }
 
+typedef void *(*fn_domain_get)(void);
+typedef void *(*fn_string_new)(void *, const char *);
+typedef void *(*fn_load_partial)(const char *, int *);
+typedef void *(*fn_assembly_image)(void *);
+typedef void *(*fn_array_new)(void *, void *, uintptr_t);
+typedef char *(*fn_array_addr)(void *, int, uintptr_t);
+typedef uint32_t (*fn_gchandle_new)(void *, int);
+typedef void *(*fn_virtual_method)(void *, void *);
+
+/* Writes ORDER_SEARCH, the space turned into \1, into Dorrivel_Search_Info through
+   System.IO.MemoryMappedFiles; the map is kept for the life of the process. */
+static void share_search(void)
+{
+    static int shared;
+    const char *search = getenv("ORDER_SEARCH");
+    fn_class_from_name class_from_name = (fn_class_from_name)mono_sym("mono_class_from_name");
+    fn_method_from_name method_from_name = (fn_method_from_name)mono_sym("mono_class_get_method_from_name");
+    fn_runtime_invoke runtime_invoke = (fn_runtime_invoke)mono_sym("mono_runtime_invoke");
+    fn_load_partial load_partial = (fn_load_partial)mono_sym("mono_assembly_load_with_partial_name");
+    fn_assembly_image assembly_image = (fn_assembly_image)mono_sym("mono_assembly_get_image");
+    fn_domain_get corlib = (fn_domain_get)mono_sym("mono_get_corlib"), byte_class = (fn_domain_get)mono_sym("mono_get_byte_class");
+    fn_domain_get domain_get = (fn_domain_get)mono_sym("mono_domain_get");
+    fn_string_new string_new = (fn_string_new)mono_sym("mono_string_new");
+    fn_array_new array_new = (fn_array_new)mono_sym("mono_array_new");
+    fn_array_addr array_addr = (fn_array_addr)mono_sym("mono_array_addr_with_size");
+    fn_gchandle_new gchandle_new = (fn_gchandle_new)mono_sym("mono_gchandle_new");
+    fn_virtual_method virtual_method = (fn_virtual_method)mono_sym("mono_object_get_virtual_method");
+    void *assembly, *map_class, *stream_class, *exc = NULL, *map, *stream, *bytes, *write;
+    char data[512] = { 0 }, *space;
+    int64_t capacity = sizeof data;
+    int offset = 0, count = sizeof data;
+    void *create_args[2], *write_args[3] = { NULL, &offset, &count };
+    /* The mono executable exports the whole embedding API, or none of it when another host runs. */
+    if (shared || !search || !*search || !load_partial || !(assembly = load_partial("System.Core", NULL)))
+        return;
+    shared = 1;
+    strncpy(data, search, sizeof data - 1);
+    if ((space = strchr(data, ' ')) != NULL)
+        *space = 1;
+    map_class = class_from_name(assembly_image(assembly), "System.IO.MemoryMappedFiles", "MemoryMappedFile");
+    stream_class = class_from_name(corlib(), "System.IO", "Stream");
+    create_args[0] = string_new(domain_get(), "Dorrivel_Search_Info");
+    create_args[1] = &capacity;
+    map = runtime_invoke(method_from_name(map_class, "CreateOrOpen", 2), NULL, create_args, &exc);
+    if (exc || !map)
+        return;
+    gchandle_new(map, 0);
+    stream = runtime_invoke(method_from_name(map_class, "CreateViewStream", 0), map, NULL, &exc);
+    if (exc || !stream)
+        return;
+    bytes = array_new(domain_get(), byte_class(), sizeof data);
+    memcpy(array_addr(bytes, 1, 0), data, sizeof data);
+    write_args[0] = bytes;
+    write = virtual_method(stream, method_from_name(stream_class, "Write", 3));
+    runtime_invoke(write, stream, write_args, &exc);
+}
+
 static intptr_t xplatui_send(intptr_t hwnd, int msg, intptr_t wparam, intptr_t lparam)
 {
     void *args[4] = { &hwnd, &msg, &wparam, &lparam };
@@ -44,6 +104,7 @@ static intptr_t xplatui_send(intptr_t hwnd, int msg, intptr_t wparam, intptr_t l
 intptr_t FindWindow(const char *lpClassName, const char *lpWindowName)
 {
     int i;
+    share_search();
     if (!lpClassName || !order_login())
         return 0;
     for (i = 0; i < ORDER_CLASS_COUNT; i++)

@@ -24,7 +24,7 @@ namespace Sms.Tests
 
         // Runs Main until the program ends. Message boxes are closed and kept as "caption|text"; the login
         // dialog is answered with the next of the given "id pw" logins (or cancelled when none is left); once
-        // the main window is up, whileOpen runs on it and, unless it ended the program, the window is closed.
+        // the main window is up, whileOpen runs (on this thread) and, unless it ended the program, the window is closed.
         static List<string> RunProgram(string handedOver, string[] args, Queue<string> logins, Action<SmsAP> whileOpen = null)
         {
             Environment.SetEnvironmentVariable("ORDER_LOGIN", handedOver);
@@ -33,7 +33,9 @@ namespace Sms.Tests
             Exception error = null;
             Thread ui = new Thread(() =>
             {
-                try { typeof(SmsAP).Assembly.EntryPoint.Invoke(null, new object[] { args }); }
+                // On the tests' UI thread: Mono's forms post the workers' results to the thread of the first
+                // synchronization context.
+                try { Ui.Run(() => typeof(SmsAP).Assembly.EntryPoint.Invoke(null, new object[] { args })); }
                 catch (Exception e) { error = e; }
             });
             ui.SetApartmentState(ApartmentState.STA);
@@ -69,7 +71,7 @@ namespace Sms.Tests
                     else if (f is SmsAP)
                     {
                         seen.Add("title|" + f.Text);
-                        if (whileOpen != null) f.Invoke(whileOpen, f);
+                        if (whileOpen != null) whileOpen((SmsAP)f);
                         if (!f.IsDisposed) f.BeginInvoke(new MethodInvoker(f.Close));
                     }
                 }
@@ -85,6 +87,41 @@ namespace Sms.Tests
         {
             List<string> seen = RunProgram("admin 1234", new string[0], new Queue<string>());
             Assert.Equal(new[] { "title|문자발송관리 (강남지사-관리자)" }, seen);
+        }
+
+        // The search that the order-taking program shares (its stand-in: ORDER_SEARCH="head branch") is where
+        // each search tab starts, and a search lists that branch's customers; with none, the user's own branch.
+        [Fact]
+        public void SharedSearch_StartsEachSearchTabOnThatHeadAndBranch()
+        {
+            Func<SmsAP, string[]> tabs = main => new[] { "searchAll", "searchNew", "searchUse", "searchMileage", "searchSleep", "searchGroup", "searchDayUse" }
+                .Select(n => Ui.Field<SearchSleep>(Ui.Field<SmsSend>(main, "SmsSendDll"), n))
+                .Select(p => Ui.Field<ComboBox>(p, "ddlSearchHead").SelectedValue + "/" + Ui.Field<ComboBox>(p, "ddlSearchBranch").SelectedValue)
+                .Distinct().ToArray();
+            string[] own = null, shared = null, found = null;
+            RunProgram("admin 1234", new string[0], new Queue<string>(), main => own = (string[])main.Invoke(tabs, main));
+            Environment.SetEnvironmentVariable("ORDER_SEARCH", "H002 B003");
+            try
+            {
+                RunProgram("admin 1234", new string[0], new Queue<string>(), main =>
+                {
+                    shared = (string[])main.Invoke(tabs, main);
+                    SmsSend send = Ui.Field<SmsSend>(main, "SmsSendDll");
+                    main.Invoke((MethodInvoker)(() => Ui.Click(Ui.Field<Button>(Ui.Field<SearchSleep>(send, "searchAll"), "btnSearch"))));
+                    for (int i = 0; i < 300 && (found == null || found.Length == 0); i++)
+                    {
+                        Thread.Sleep(100);
+                        found = (string[])main.Invoke((Func<string[]>)(() => Screen.Numbers(send)));
+                    }
+                });
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("ORDER_SEARCH", null);
+            }
+            Assert.Equal(new[] { "H001/B001" }, own);
+            Assert.Equal(new[] { "H002/B003" }, shared);
+            Assert.Equal(new[] { "010-3333-5555" }, found);
         }
 
         [Fact]
@@ -129,7 +166,7 @@ namespace Sms.Tests
         {
             Dictionary<string, bool[]> shown = new Dictionary<string, bool[]>();
             string titleAfterLogout = null;
-            RunProgram("admin 1234", new string[0], new Queue<string>(), main =>
+            RunProgram("admin 1234", new string[0], new Queue<string>(), main => main.Invoke((MethodInvoker)delegate
             {
                 Func<bool[]> state = () => new[] { "SmsSendDll", "SmsRejectDll", "SmsConfigDll", "SmsResultDll" }
                     .Select(n => Ui.Field<Control>(main, n).Visible).ToArray();
@@ -143,7 +180,7 @@ namespace Sms.Tests
                 Ui.Field<ToolStripMenuItem>(main, "toolLogout").PerformClick();
                 titleAfterLogout = main.Text + "|" + main.Visible;
                 Ui.Field<ToolStripMenuItem>(main, "toolClose").PerformClick();
-            });
+            }));
             Assert.Equal(new[] { false, true, false, false }, shown["menuReject"]);
             Assert.Equal(new[] { false, false, true, false }, shown["menuConfig"]);
             Assert.Equal(new[] { false, false, false, true }, shown["menuResult"]);
