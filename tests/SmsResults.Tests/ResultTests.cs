@@ -19,9 +19,9 @@ namespace SmsResults.Tests
         static string Send(CommonUtil.UserInfo ui, string sendTime, params string[] numbers)
         {
             SmsMsgBiz biz = new SmsMsgBiz();
-            string msg = "(광고)시험 발송 무료수신거부 080-123-4567";
-            string id = biz.InsertSmsMsgGroup("15881234", 1, sendTime, "10804", numbers.Length, msg, "", "N", "B001", ui.mBranchID, ui.mUserID);
-            biz.InsertSmsMsgSend(id, numbers.Length, numbers.Length, "15881234", string.Concat(numbers.Select(n => n + ",0,0|")), sendTime, "10804", msg,
+            string msg = "시험 공지 발송";
+            string id = biz.InsertSmsMsgGroup("15881234", 1, sendTime, "10805", numbers.Length, msg, "", "N", "B001", ui.mBranchID, ui.mUserID);
+            biz.InsertSmsMsgSend(id, numbers.Length, numbers.Length, "15881234", string.Concat(numbers.Select(n => n + ",0,0|")), sendTime, "10805", msg,
                 "B001", ui.mBranchID, ui.mUserID, ui.mUnionID);
             return id;
         }
