@@ -1045,9 +1045,15 @@ namespace RenroTo
 			}
 		}
 
+		// The status bar belongs to the UI thread; the socket thread sets it through Invoke.
+		public void SetStatusText(string text)
+		{
+			this.Invoke(new MethodInvoker(delegate { toolStripStatusLabel1.Text = text; }));
+		}
+
 		public void OnRecvConnectError(WorkerEventHandlerArgs e)
 		{
-			toolStripStatusLabel1.Text = "서버와 접속이 끊겼습니다.";
+			SetStatusText("서버와 접속이 끊겼습니다.");
 			// true asks NotiDlg for its yes/no form.
 			this.Invoke(new ShowError(OnShowError), new object[] { e.recvString, true } );
 		}
@@ -1338,10 +1344,13 @@ namespace RenroTo
 			// ProgramExit.
 			// ShowInTaskbar comes before Visible, because changing it makes a new window, which
 			// would be shown again.
-			e.Cancel = true;
-			this.WindowState = FormWindowState.Minimized;
-			this.ShowInTaskbar = false;
-			this.Visible = false;
+			if (!this.isProgramExit)
+			{
+				e.Cancel = true;
+				this.WindowState = FormWindowState.Minimized;
+				this.ShowInTaskbar = false;
+				this.Visible = false;
+			}
 			
 			base.OnClosing (e);
 		}
@@ -1384,7 +1393,7 @@ namespace RenroTo
 			// The tray icon goes first, so that none is left behind.
 			notifyIcon.Dispose();
 
-			// This Close goes through OnClosing, which cancels it and hides the window.
+			// SocketDisconnect set isProgramExit, so OnClosing lets this Close through.
 			this.Close();
 			System.Windows.Forms.Application.Exit();
 		}

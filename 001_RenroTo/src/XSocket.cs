@@ -134,7 +134,7 @@ namespace RenroTo
             {
                 rst = true;
                 m_Parent.isThreadRun = true; //스레드가 반복해서 recieve를 호출
-                m_Parent.toolStripStatusLabel1.Text = "OnLine";
+                m_Parent.SetStatusText("OnLine");
                 m_Thread = new Thread(new ThreadStart(ReceiveThread)); //실제 리시버를 스레드함수로 만들어줌
                 m_Thread.Start(); //리시버를 돌림
             }
@@ -145,7 +145,7 @@ namespace RenroTo
         {
             m_Parent.m_nRetryCount++;
             m_Parent.isThreadRun = false;
-            m_Parent.toolStripStatusLabel1.Text = "서버에 연결 중 입니다.";
+            m_Parent.SetStatusText("서버에 연결 중 입니다.");
 
             if (m_Parent.isProgramExit)
                 return;
@@ -299,7 +299,7 @@ namespace RenroTo
                         int nReadbytes = 0;
                         // 헤더를 읽은 버퍼 사이즈
 
-                        m_Socket.Receive(m_Getbyte, 0, Define.SZ_PACKET_HEADER, SocketFlags.None);
+                        ReceiveFull(m_Getbyte, Define.SZ_PACKET_HEADER);
                         nReadbytes = byteArrayDefrag(m_Getbyte);
                         
                         // 서버의 연결상태 체크
@@ -320,7 +320,7 @@ namespace RenroTo
                         {
                             m_Getbyte = new byte[Define.SZ_PACKET];
                             Thread.Sleep(100);
-                            m_Socket.Receive(m_Getbyte, 0, Math.Min(nBodySize, m_Getbyte.Length), SocketFlags.None);
+                            ReceiveFull(m_Getbyte, Math.Min(nBodySize, m_Getbyte.Length));
 
                             // 몇개의 데이터를 읽었는가?
                             nReadbytes = byteArrayDefrag(m_Getbyte);
@@ -416,6 +416,7 @@ namespace RenroTo
                     switch (ex.SocketErrorCode)
                     {
                         case SocketError.ConnectionReset:
+                        default:
                             SocketReconnect();
                             return;
                         case SocketError.TimedOut:
@@ -429,6 +430,17 @@ namespace RenroTo
 
                 }
 
+            }
+        }
+        // A stream socket may hand a header or body over in pieces: reads until count bytes have come,
+        // or the connection closes.
+        private void ReceiveFull(byte[] buffer, int count)
+        {
+            int nRead = 0, n = 1;
+            while (nRead < count && n > 0)
+            {
+                n = m_Socket.Receive(buffer, nRead, count - nRead, SocketFlags.None);
+                nRead += n;
             }
         }
         public static int byteArrayDefrag(byte[] sData)

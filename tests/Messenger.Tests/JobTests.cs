@@ -259,15 +259,21 @@ namespace Messenger.Tests
         [Fact]
         public void ReconnectsWhenTheServerIsBack()
         {
-            using (Client a = new Client("user1", "1111"))
+            // The status bar is set on the UI thread, not on the receive thread that notices the loss.
+            Control.CheckForIllegalCrossThreadCalls = true;
+            try
             {
-                Login(a, "김기사");
-                server.Stop();
-                a.Until(() => a.Form.toolStripStatusLabel1.Text == "서버와 접속이 끊겼습니다.", "disconnect noticed");
-                server.Start();
-                Assert.Equal("서버와 연결이 끊겼습니다.\r\n재연결을 하시겠습니까?", a.AnswerNotice());
-                a.Until(() => a.Form.toolStripStatusLabel1.Text == "OnLine" && Status(a, "Uuser1") == 2, "online again");
+                using (Client a = new Client("user1", "1111"))
+                {
+                    Login(a, "김기사");
+                    server.Stop();
+                    a.Until(() => a.Form.toolStripStatusLabel1.Text == "서버와 접속이 끊겼습니다.", "disconnect noticed");
+                    server.Start();
+                    Assert.Equal("서버와 연결이 끊겼습니다.\r\n재연결을 하시겠습니까?", a.AnswerNotice());
+                    a.Until(() => a.Form.toolStripStatusLabel1.Text == "OnLine" && Status(a, "Uuser1") == 2, "online again");
+                }
             }
+            finally { Control.CheckForIllegalCrossThreadCalls = false; }
         }
 
         [Fact]
@@ -345,9 +351,9 @@ namespace Messenger.Tests
             Thread socket = a.Form.m_XSocket.m_Thread;
             a.Post(() => ((ToolStripMenuItem)Client.Field(a.Form, "menuExit")).PerformClick());
             Assert.True(socket.Join(10000), "receive thread stops");
-            // Application.Exit ends the message loop once it has closed every window; a window that cancels
-            // its close stops it.
-            Func<bool> closed = () => chat.IsDisposed && memo.IsDisposed;
+            // Application.Exit ends the message loop once it has closed every window, the main one too; a window
+            // that cancels its close stops it.
+            Func<bool> closed = () => a.Form.IsDisposed && chat.IsDisposed && memo.IsDisposed;
             for (int i = 0; i < 100 && !closed(); i++) Thread.Sleep(100);
             Assert.True(closed(), "every window closes");
             string ini = File.ReadAllText(AppDomain.CurrentDomain.BaseDirectory + "RenroTo.ini");

@@ -14,12 +14,13 @@ namespace Messenger.Tests
     public class RuleTests
     {
         // Lets XSocket connect to a listener of the test's own, answers the key and returns the
-        // login packet the client sends.
-        static byte[] LoginPacket(string key, out string ip)
+        // login packet the client sends; then hands the socket and the server's end to the test.
+        static byte[] LoginPacket(string key, out string ip, Action<XSocket, Socket> then = null)
         {
             TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
             listener.Start();
-            MainFrame parent = Ui.Get(() => new MainFrame(new[] { "-uuser1", "-p1111" }));
+            // With its window made, as the program's is, so that the socket thread can Invoke on it.
+            MainFrame parent = Ui.Get(() => { MainFrame f = new MainFrame(new[] { "-uuser1", "-p1111" }); IntPtr made = f.Handle; return f; });
             XSocket socket = new XSocket();
             typeof(XSocket).GetField("m_Parent", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(socket, parent);
             IPHostEntry me = Dns.GetHostByName(Dns.GetHostName());
@@ -38,6 +39,7 @@ namespace Messenger.Tests
                     while (n < 6 || n < 6 + ((buffer[4] << 8) | buffer[5]))
                         n += server.Receive(buffer, n, buffer.Length - n, SocketFlags.None);
                     parent.isProgramExit = true;
+                    if (then != null) then(socket, server);
                     return buffer.Take(n).ToArray();
                 }
             }
@@ -60,6 +62,32 @@ namespace Messenger.Tests
             Assert.Equal((byte)Define.RES_SUCCESS, packet[3]);
             Assert.Equal(packet.Length - Define.SZ_PACKET_HEADER, (packet[4] << 8) | packet[5]);
             Assert.Equal(Define.DELIM_L, packet[packet.Length - 1]);
+        }
+
+        // A packet that arrives in pieces is read whole, and the one after it still parses.
+        [Fact]
+        public void PacketSplitOverSegmentsIsReadWhole()
+        {
+            string ip;
+            var got = new System.Collections.Concurrent.BlockingCollection<string>();
+            LoginPacket("1a2b3c4d", out ip, (socket, server) =>
+            {
+                socket.RES_GetStatus += e => got.Add(e.recvString);
+                byte[] body = Encoding.ASCII.GetBytes("user2\u001E2\u001E");
+                byte[] packet = new byte[] { Define.MAGIC_CODE & 0xFF, Define.MAGIC_CODE >> 8, 0x91, (byte)Define.RES_SUCCESS, 0, (byte)body.Length }
+                    .Concat(body).ToArray();
+                foreach (int[] piece in new[] { new[] { 0, 3 }, new[] { 3, 6 }, new[] { 9, packet.Length - 9 } })
+                {
+                    server.Send(packet, piece[0], piece[1], SocketFlags.None);
+                    Thread.Sleep(300);
+                }
+                server.Send(packet);
+                string first, second;
+                Assert.True(got.TryTake(out first, 5000), "the split packet");
+                Assert.True(got.TryTake(out second, 5000), "the packet after it");
+                Assert.Equal("user2\u001E2\u001E", first);
+                Assert.Equal(first, second);
+            });
         }
 
         [Fact]
