@@ -63,7 +63,9 @@ namespace Client.MngComn
             if (logininfoView != null)
             {
                 logininfoView.ReadBytes(value);
+                logininfoView.Close();
             }
+            logininfo.Close();
 
             System.Text.Encoding encode = System.Text.Encoding.Default;
             returnValue = encode.GetString(value);
@@ -176,7 +178,9 @@ namespace Client.MngComn
             if (logininfoView != null)
             {
                 logininfoView.ReadBytes(value);
+                logininfoView.Close();
             }
+            logininfo.Close();
 
             System.Text.Encoding encode = System.Text.Encoding.Default;
             returnValue = encode.GetString(value);

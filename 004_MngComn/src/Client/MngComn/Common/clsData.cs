@@ -40,6 +40,11 @@ namespace Client.MngComn.Common
      return null;
     }
    }
+
+   public void Close()
+   {
+    if (mFile != null) mFile.Dispose();
+   }
   }
 
   public class MemoryMappedFileView
@@ -62,6 +67,11 @@ namespace Client.MngComn.Common
    public void ReadBytes(byte[] pData)
    {
     mView.ReadArray(0, pData, 0, Math.Min(pData.Length, mSize));
+   }
+
+   public void Close()
+   {
+    mView.Dispose();
    }
   }
  }
