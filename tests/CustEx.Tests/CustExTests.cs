@@ -261,5 +261,14 @@ namespace CustEx.Tests
             Assert.Equal("010-3333-4444", work[1]);
             Assert.Equal(6, work[2].Length);
         }
+
+        // The order a column click gives (ListViewItemComparer): a numeric column with repeated values sorts.
+        [Fact]
+        public void NumericColumnWithRepeatedValuesSorts()
+        {
+            ListViewItem[] items = Enumerable.Range(0, 60).Select(i => new ListViewItem((i * 7 % 3).ToString())).ToArray();
+            Array.Sort(items, new ListViewItemComparer(0, "asc", "번호"));
+            Assert.Equal(items.Select(i => i.Text).OrderBy(t => t), items.Select(i => i.Text));
+        }
     }
 }

@@ -29,6 +29,16 @@ namespace CustExDialogs.Tests
                     PlaceDriverList dialog = Screens.OpenDialog<PlaceDriverList>(place, "기사검색");
                     Ui.Field<ComboBox>(dialog, "SearchItem").SelectedValue = "DriverName";
                     Ui.Field<TextBox>(dialog, "SearchValue").Text = "이대";
+
+                    // A search that fails keeps its error in sight.
+                    string server = global::Client.MngComn.MngComn.mServerAddress;
+                    global::Client.MngComn.MngComn.mServerAddress = "http://127.0.0.1:1";
+                    Ui.Click(Ui.Field<Control>(dialog, "btnSearch"));
+                    Ui.Until(() => Ui.Field<Control>(dialog, "btnSearch").Enabled, "failed driver search");
+                    global::Client.MngComn.MngComn.mServerAddress = server;
+                    Assert.StartsWith("Error:", Ui.Field<Label>(dialog, "info").Text);
+                    Assert.False(boxes.Has("검색 된 결과가 없습니다"));
+
                     Ui.Click(Ui.Field<Control>(dialog, "btnSearch"));
                     Ui.Until(() => Ui.Field<Control>(dialog, "btnSearch").Enabled, "driver search");
 

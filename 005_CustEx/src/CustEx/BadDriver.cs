@@ -407,8 +407,9 @@ namespace CustEx
             if (this.mRight && (listDriver.SelectedItems.Count == 1) && (e.Button == MouseButtons.Right))
             {
                 // A new menu is built on each right-click, and its item deletes the bar on the
-                // selected driver.
+                // selected driver. Once it has closed and its click has run, it is disposed.
                 ContextMenuStrip strip = new ContextMenuStrip();
+                strip.Closed += delegate { this.BeginInvoke(new MethodInvoker(strip.Dispose)); };
                 ToolStripMenuItem item = new ToolStripMenuItem();
                 item.Text = "불량기사삭제";
                 item.Click += delegate(object o, EventArgs ev)
@@ -475,6 +476,11 @@ namespace CustEx
                                                                 pAllocDbName);
                             else
                                 str = biz.DeleteCustBadDriver(10001, this.mCustSeq, this.mBranchId, pDriverId, pAllocDbName);
+                            // A refusal from the allocation database is shown too.
+                            if (str != "")
+                            {
+                                MessageBox.Show(str, "불량기사등록");
+                            }
 
                             // Reloading also sets mRight back to true. After a registration from
                             // search results, the list switches to the registered drivers.

@@ -249,6 +249,9 @@ namespace CustEx
             }
             catch (Exception)
             {
+                // Entries already taken from the user config give way to the defaults.
+                hideList.Items.Clear();
+                viewList.Items.Clear();
                 var array = Commons.GetUserConfig(pType, pPage, "D").Split(',');
                 for (var i = pNum; i < array.Length; i++)
                 {

@@ -259,6 +259,8 @@ namespace CustEx
                 catch (System.Exception)
                 {
                     MessageBox.Show("파일다운이 실패되었습니다", "파일다운");
+                    // The completion then reports no success.
+                    throw;
                 }
             }
         }
@@ -289,14 +291,15 @@ namespace CustEx
                 listMileage.Items.Clear();
                 listMileage.Items.AddRange(mListMileage.ToArray());
                 listMileage.EndUpdate();
-                UpdateSendCnt();
+                // A failed search keeps its message in the info label.
+                if (e.Error == null && !e.Cancelled) UpdateSendCnt();
                 btnMode(true, Cursors.Default, Cursors.Hand);
                 return;
             }
             else if (thread_mode == mFnInfo.mFnCustMileageDown)
             {
                 btnMode(true, Cursors.Default, Cursors.Hand);
-                MessageBox.Show("엑셀다운이 완료되었습니다", "마일리지");
+                if (e.Error == null) MessageBox.Show("엑셀다운이 완료되었습니다", "마일리지");
             }
         }
 
@@ -377,6 +380,8 @@ namespace CustEx
         #region 마일리지 검색
         void SearchMileageHis()
         {
+            // A search or download still running keeps its list and mode.
+            if (bw_custMileage.IsBusy) return;
             // DoWork appends to this buffer, so it is cleared first to keep searches from piling
             // up.
             mListMileage.Clear();
@@ -536,7 +541,8 @@ namespace CustEx
 
         private void btnApply_Click(object sender, EventArgs e)
         {
-            if (mileage.Text == "")
+            // The prompt text 금액입력 is no amount.
+            if (mileage.Text == "" || mileage.Text == "금액입력")
             {
                 MessageBox.Show("금액을 입력하십시오", "마일리지적용");
                 return;
@@ -576,7 +582,7 @@ namespace CustEx
                 }
 
                 String mMsg = mAccount.SaveCustMileage(mBranchId, mCustSeq, mTarget, mileageType.SelectedValue.ToString(), mileage.Text,
-                    memo.Text, mUserInfo.mUserID, mUserInfo.mBranchID, 21, mDbName);
+                    memo.Text == "메모입력" ? "" : memo.Text, mUserInfo.mUserID, mUserInfo.mBranchID, 21, mDbName);
 
                 // The reply is "message^result". An empty message means success, and the part
                 // after '^' lists the accounts. A reply without '^' throws on index [1] and ends

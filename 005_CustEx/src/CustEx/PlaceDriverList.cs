@@ -394,11 +394,15 @@ namespace CustEx
                 this.listDriver.Items.AddRange(mListDriver.ToArray());
                 this.listDriver.EndUpdate();
 
-                UpdateSendCnt();
-
-                if (mListDriver.Count == 0)
+                // A failed or cancelled search keeps its message in the info label.
+                if (e.Error == null && !e.Cancelled)
                 {
-                    MessageBox.Show("검색 된 결과가 없습니다", "기사목록");
+                    UpdateSendCnt();
+
+                    if (mListDriver.Count == 0)
+                    {
+                        MessageBox.Show("검색 된 결과가 없습니다", "기사목록");
+                    }
                 }
 
                 timer_OnOff(false);
@@ -476,6 +480,13 @@ namespace CustEx
 
         public void SearchPlaceDriverList()
         {
+            // While a search runs, its list and search fields are left alone; the button is
+            // disabled, but Enter still reaches this point.
+            if (this.bw_PlaceDriverList.IsBusy)
+            {
+                return;
+            }
+
             if (this.mListDriver != null)
             {
                 this.mListDriver.Clear();
@@ -496,8 +507,6 @@ namespace CustEx
             // Start time for the elapsed-seconds label.
             sTime = DateTime.Now;
 
-            // If a search is still running, no second run starts; the button is disabled, but
-            // Enter still reaches this point.
             if (!this.bw_PlaceDriverList.IsBusy)
             {
                 this.bw_PlaceDriverList.RunWorkerAsync();

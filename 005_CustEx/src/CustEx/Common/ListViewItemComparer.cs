@@ -124,7 +124,13 @@ namespace CustEx.Common
 
                 // Commas are removed before parsing, so "1,200" compares as 1200. Empty or
                 // non-numeric text in a numeric column makes Convert.ToInt64 throw
-                // FormatException.
+                // FormatException. Equal numbers compare as equal, so that a sort of repeated values
+                // stays consistent.
+                if (Convert.ToInt64(((ListViewItem)x).SubItems[col].Text.Replace(",", "")) ==
+                    Convert.ToInt64(((ListViewItem)y).SubItems[col].Text.Replace(",", "")))
+                {
+                    return 0;
+                }
                 if (Convert.ToInt64(((ListViewItem)x).SubItems[col].Text.Replace(",","")) >
                     Convert.ToInt64(((ListViewItem)y).SubItems[col].Text.Replace(",", "")))
                 {
