@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using System.Diagnostics;
 using System.IO;
 using System.Net;
@@ -25,8 +26,24 @@ namespace Tests
             }
         }
 
-        public Backend()
+        public Backend() : this(null) { }
+
+        // A back end whose branch table holds the seed's branches and then the given ones (id, name, head id).
+        public static Backend WithBranches(params string[][] branches)
         {
+            DataSet seed = new DataSet();
+            seed.ReadXml(Path.Combine(Root, "stubs", "backend", "seed", "comn.xml"));
+            DataTable t = seed.Tables["cmm_branch"].Copy();
+            foreach (DataColumn c in t.Columns) c.ColumnMapping = MappingType.Element;
+            foreach (string[] b in branches) t.Rows.Add(b[0], b[1], b[2], "02", "0201");
+            DataSet data = new DataSet("Backend");
+            data.Tables.Add(t);
+            return new Backend(data);
+        }
+
+        Backend(DataSet data)
+        {
+            if (data != null) data.WriteXml(dataFile, XmlWriteMode.WriteSchema);
             TcpListener l = new TcpListener(IPAddress.Loopback, 0);
             l.Start();
             int port = ((IPEndPoint)l.LocalEndpoint).Port;

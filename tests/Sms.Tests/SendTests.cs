@@ -172,6 +172,38 @@ namespace Sms.Tests
             });
         }
 
+        // The template list opens on the user's branch, found by its own name though an earlier branch's name
+        // begins with it.
+        [Fact]
+        public void TemplateListOpensOnTheUsersOwnBranch()
+        {
+            using (global::Tests.Backend own = global::Tests.Backend.WithBranches(new[] { "B005", "강남", "H001" }))
+            {
+                try
+                {
+                    Ui.Run(() =>
+                    {
+                        using (Form host = new Form())
+                        {
+                            SmsSend send = new SmsSend();
+                            host.Controls.Add(send);
+                            host.Show();
+                            // A user of the branch 강남.
+                            CommonUtil.UserInfo user = CommonUtil.CheckLogin("admin", "1234", false);
+                            user.mBranchID = "B005";
+                            send.SaveUserInfo(user, null);
+                            Screen.Idle(send);
+                            Ui.Click(Ui.Field<Button>(send, "btnFormat"));
+                            MessageCtrlList list = Ui.Open<MessageCtrlList>();
+                            Assert.Equal("B005", Ui.Field<ComboBox>(list, "ddlSearchBranch").SelectedValue);
+                            list.Close();
+                        }
+                    });
+                }
+                finally { global::Client.MngComn.MngComn.mServerAddress = backend.Url; }
+            }
+        }
+
         [Fact]
         public void AttachPhoto_MakesMms_AndSendUploadsIt()
         {

@@ -10,7 +10,9 @@ namespace SmsResults.Tests
     // 수신거부: the screen the program shows under its menu, searched from each of its two panels.
     public class RejectTests : IClassFixture<global::Tests.Backend>
     {
-        public RejectTests(global::Tests.Backend backend) { }
+        readonly global::Tests.Backend backend;
+
+        public RejectTests(global::Tests.Backend backend) { this.backend = backend; }
 
         static SmsReject Open(Form host)
         {
@@ -28,6 +30,31 @@ namespace SmsResults.Tests
             Ui.Click(search);
             Ui.Until(() => search.Enabled, "the search button to come back on (" + panel + ")");
             return Ui.Field<DataGridView>(reject, "dataList").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["수신번호"].Value.ToString()).ToArray();
+        }
+
+        // The shared search's branch is preselected by its own name, though an earlier branch's name begins with it.
+        [Fact]
+        public void SharedBranchIsPreselectedByItsOwnName()
+        {
+            using (global::Tests.Backend own = global::Tests.Backend.WithBranches(new[] { "B005", "강남", "H001" }))
+            {
+                try
+                {
+                    Ui.Run(() =>
+                    {
+                        using (Form host = new Form())
+                        {
+                            SmsReject reject = new SmsReject();
+                            host.Controls.Add(reject);
+                            host.Show();
+                            reject.SaveUserInfo(CommonUtil.CheckLogin("admin", "1234", false), new CommonUtil.ShareInfo { mHeadID = "H001", mBranchID = "B005" });
+                            foreach (string panel in new[] { "rejectCust", "rejectBranch" })
+                                Assert.Equal("B005", Ui.Field<ComboBox>(Ui.Field<Control>(reject, panel), "ddlSearchBranch").SelectedValue);
+                        }
+                    });
+                }
+                finally { global::Client.MngComn.MngComn.mServerAddress = backend.Url; }
+            }
         }
 
         [Fact]

@@ -457,7 +457,7 @@ namespace CustEx
                     DataRow[] foundRow = mDataSource.Select("value = '" + pVal.Replace("'", "''") + "'");
                     if (foundRow != null && foundRow.Length > 0)
                     {
-                        branchId.SelectedIndex = branchId.FindString(foundRow[0]["name"].ToString());
+                        branchId.SelectedIndex = branchId.FindStringExact(foundRow[0]["name"].ToString());
                     }
                 }
             }

@@ -116,10 +116,9 @@ namespace PelneTra
                 DataRow[] rowArray = dataTable.Select("value = '" + pBranchID.Replace("'", "''") + "'");
                 if (((rowArray != null) && (rowArray.Length > 0)) && (rowArray != null))
                 {
-                    // FindString is a case-insensitive prefix match. It selects the first item
-                    // whose name begins with the matched name, which can be a different branch
-                    // when names share a prefix.
-                    this.ddlSearchBranch.SelectedIndex = this.ddlSearchBranch.FindString(rowArray[0]["name"].ToString(), -1);
+                    // FindStringExact takes the item of exactly that name, not an earlier one whose
+                    // name only begins with it.
+                    this.ddlSearchBranch.SelectedIndex = this.ddlSearchBranch.FindStringExact(rowArray[0]["name"].ToString(), -1);
                 }
             }
             else if (pVal != "")
@@ -137,10 +136,10 @@ namespace PelneTra
                     }
                     else
                     {
-                        DataRow[] rowArray2 = dataTable.Select("name LIKE '%" + text.Replace("'", "''") + "%'");
+                        DataRow[] rowArray2 = dataTable.Select("name LIKE '%" + RejectBranch.EscapeLikeValue(text) + "%'");
                         if (((rowArray2 != null) && (rowArray2.Length > 0)) && (rowArray2 != null))
                         {
-                            this.ddlSearchBranch.SelectedIndex = this.ddlSearchBranch.FindString(rowArray2[0]["name"].ToString(), -1);
+                            this.ddlSearchBranch.SelectedIndex = this.ddlSearchBranch.FindStringExact(rowArray2[0]["name"].ToString(), -1);
                         }
                     }
                 }
@@ -159,7 +158,7 @@ namespace PelneTra
                 DataRow[] rowArray = dataTable.Select("value = '" + pHeadID.Replace("'", "''") + "'");
                 if (((rowArray != null) && (rowArray.Length > 0)) && (rowArray != null))
                 {
-                    this.ddlSearchHead.SelectedIndex = this.ddlSearchHead.FindString(rowArray[0]["name"].ToString(), -1);
+                    this.ddlSearchHead.SelectedIndex = this.ddlSearchHead.FindStringExact(rowArray[0]["name"].ToString(), -1);
                 }
             }
             this.GetBranchList("", "");
@@ -398,10 +397,12 @@ namespace PelneTra
             // A null SelectedValue converts to 0, the same as the "선택" entry. Category 1 fills
             // this panel; category 2 fills pnMsgGroup2.
             DataSet set = biz.SelectMsgType("", pBranchID, Convert.ToInt32(this.ddlMsgType.SelectedValue), 1, "INT_Main");
+            // The old templates are disposed, which takes them out of the panel too.
+            while (this.pnMsgGroup.Controls.Count > 0) this.pnMsgGroup.Controls[0].Dispose();
             this.pnMsgGroup.Controls.Clear();
             int x = 2;
             int y = 7;
-            int width = base.Size.Width;
+            int width = this.pnMsgGroup.Width;
             if ((set.Tables[0] != null) && (set.Tables[0].Rows.Count > 0))
             {
                 foreach (DataRow row in set.Tables[0].Rows)
@@ -409,7 +410,7 @@ namespace PelneTra
                     MessageCtrl ctrl = new MessageCtrl();
                     ctrl.SaveCtrlList(this);
                     ctrl.BindMsgForm(row["MsgSeq"].ToString(), row["MsgGroup"].ToString(), row["Msg"].ToString());
-                    // Wraps to a new row when the next control would pass the form's outer width.
+                    // Wraps to a new row when the next control would pass the panel's width.
                     // Each row starts at x = 2 and moves down by the control's height plus 10.
                     // Controls in a row are 18 apart.
                     if ((x + ctrl.Size.Width) > width)
@@ -463,10 +464,11 @@ namespace PelneTra
             table.Columns.Add("Msg", typeof(string));
             SmsMsgBiz biz = new SmsMsgBiz();
             DataSet set = biz.SelectMsgType("", pBranchID, Convert.ToInt32(this.ddlMsgType.SelectedValue), 2, "INT_Main");
+            while (this.pnMsgGroup2.Controls.Count > 0) this.pnMsgGroup2.Controls[0].Dispose();
             this.pnMsgGroup2.Controls.Clear();
             int x = 2;
             int y = 7;
-            int width = base.Size.Width;
+            int width = this.pnMsgGroup2.Width;
             if ((set.Tables[0] != null) && (set.Tables[0].Rows.Count > 0))
             {
                 foreach (DataRow row in set.Tables[0].Rows)

@@ -213,9 +213,9 @@ namespace PelneTra
 
                 if (sel != null && sel.Length > 0)
                 {
-                    // The row is selected by finding its name, so an earlier item whose name
-                    // starts with the same text is chosen instead.
-                    ddlSearchHead.SelectedIndex = ddlSearchHead.FindString( sel[0]["name"].ToString() );
+                    // The row is selected by finding its exact name, so an earlier item whose name
+                    // only starts with the same text is passed over.
+                    ddlSearchHead.SelectedIndex = ddlSearchHead.FindStringExact( sel[0]["name"].ToString() );
                 }
             }
             GetBranchList("", "");
@@ -235,7 +235,7 @@ namespace PelneTra
 
                 if (sel != null && sel.Length > 0)
                 {
-                    ddlSearchBranch.SelectedIndex = ddlSearchBranch.FindString(sel[0]["name"].ToString());
+                    ddlSearchBranch.SelectedIndex = ddlSearchBranch.FindStringExact(sel[0]["name"].ToString());
                 }
             }
             else
@@ -261,7 +261,7 @@ namespace PelneTra
 
                             if (sel != null && sel.Length > 0)
                             {
-                                ddlSearchBranch.SelectedIndex = ddlSearchBranch.FindString(sel[0]["name"].ToString());
+                                ddlSearchBranch.SelectedIndex = ddlSearchBranch.FindStringExact(sel[0]["name"].ToString());
                             }
                         }
                     }
@@ -282,7 +282,7 @@ namespace PelneTra
         /// Escapes text for a DataTable LIKE filter. Wildcard characters and brackets are wrapped
         /// in brackets and quotes are doubled, so "a%b'" becomes "a[%]b''".
         /// </summary>
-        private static string EscapeLikeValue(string value)
+        internal static string EscapeLikeValue(string value)
         {
             StringBuilder sb = new StringBuilder();
             foreach (char c in value)

@@ -70,12 +70,12 @@ namespace PelneTra
 
             if (pHeadID != "")
             {
-                // The row is found by value, but selection goes through FindString on its name.
-                // That is a prefix match, so the first item whose name starts with it wins.
+                // The row is found by value, and selection goes through FindStringExact on its
+                // name, so an item whose name only starts with it is passed over.
                 DataRow[] drSCd = dtTable.Select("value = '" + pHeadID + "'");
                 if (drSCd != null && drSCd.Length > 0)
                 {
-                    ddlSearchHead.SelectedIndex = ddlSearchHead.FindString(drSCd[0]["name"].ToString());
+                    ddlSearchHead.SelectedIndex = ddlSearchHead.FindStringExact(drSCd[0]["name"].ToString());
                 }
             }
 
@@ -97,7 +97,7 @@ namespace PelneTra
                 DataRow[] drSCd = dtTable.Select("value = '" + pBranchID + "'");
                 if (drSCd != null && drSCd.Length > 0)
                 {
-                    ddlSearchBranch.SelectedIndex = ddlSearchBranch.FindString(drSCd[0]["name"].ToString());
+                    ddlSearchBranch.SelectedIndex = ddlSearchBranch.FindStringExact(drSCd[0]["name"].ToString());
                 }
             }
             else if (pVal != "")
@@ -108,19 +108,19 @@ namespace PelneTra
                 if (sVal != "")
                 {
                     // Input starting with a digit is matched as a prefix of the display name.
-                    // Other input is a substring LIKE with quotes doubled, and the first matching
-                    // row wins. When FindString finds nothing it returns -1, which clears the
-                    // selection.
+                    // Other input is a substring LIKE with quotes, wildcards and brackets escaped,
+                    // and the first matching row wins. When FindString finds nothing it returns
+                    // -1, which clears the selection.
                     if (Char.IsNumber(sVal, 0))
                     {
                         ddlSearchBranch.SelectedIndex = ddlSearchBranch.FindString(sVal);
                     }
                     else
                     {
-                        DataRow[] drSCd = dtTable.Select("name LIKE '%" + sVal.Replace("'", "''") + "%'");
+                        DataRow[] drSCd = dtTable.Select("name LIKE '%" + RejectBranch.EscapeLikeValue(sVal) + "%'");
                         if (drSCd != null && drSCd.Length > 0)
                         {
-                            ddlSearchBranch.SelectedIndex = ddlSearchBranch.FindString(drSCd[0]["name"].ToString());
+                            ddlSearchBranch.SelectedIndex = ddlSearchBranch.FindStringExact(drSCd[0]["name"].ToString());
                         }
                     }
                 }
@@ -205,10 +205,10 @@ namespace PelneTra
                 }
                 else
                 {
-                    DataRow[] drSCd = dtTable.Select("name LIKE '%" + sVal.Replace("'", "''") + "%'");
+                    DataRow[] drSCd = dtTable.Select("name LIKE '%" + RejectBranch.EscapeLikeValue(sVal) + "%'");
                     if (drSCd != null && drSCd.Length > 0)
                     {
-                        ddlSearchCorp.SelectedIndex = ddlSearchCorp.FindString(drSCd[0]["name"].ToString());
+                        ddlSearchCorp.SelectedIndex = ddlSearchCorp.FindStringExact(drSCd[0]["name"].ToString());
                     }
                 }
             }

@@ -65,12 +65,12 @@ namespace PelneTra
 
             if (pHeadID != "")
             {
-                // FindString matches the start of the display text, so when names share a prefix
-                // the first such item is chosen; no match gives -1, which clears the selection.
+                // FindStringExact matches the whole display text, so names sharing a prefix stay
+                // apart; no match gives -1, which clears the selection.
                 DataRow[] drs = dt.Select("value = '" + pHeadID + "'");
                 if (drs != null && drs.Length > 0)
                 {
-                    ddlSearchHead.SelectedIndex = ddlSearchHead.FindString(drs[0]["name"].ToString());
+                    ddlSearchHead.SelectedIndex = ddlSearchHead.FindStringExact(drs[0]["name"].ToString());
                 }
             }
 
@@ -92,7 +92,7 @@ namespace PelneTra
                 DataRow[] drs = dt.Select("value = '" + pBranchID + "'");
                 if (drs != null && drs.Length > 0)
                 {
-                    ddlSearchBranch.SelectedIndex = ddlSearchBranch.FindString(drs[0]["name"].ToString());
+                    ddlSearchBranch.SelectedIndex = ddlSearchBranch.FindStringExact(drs[0]["name"].ToString());
                 }
             }
             else if (pVal != "")
@@ -103,18 +103,18 @@ namespace PelneTra
                 if (strVal != "")
                 {
                     // Input that starts with a digit is matched as a prefix of the display text;
-                    // other input is a substring LIKE match, with quotes doubled for the filter
-                    // expression.
+                    // other input is a substring LIKE match, with quotes, wildcards and brackets
+                    // escaped for the filter expression.
                     if (char.IsNumber(strVal, 0))
                     {
                         ddlSearchBranch.SelectedIndex = ddlSearchBranch.FindString(strVal);
                     }
                     else
                     {
-                        DataRow[] drs = dt.Select("name LIKE '%" + strVal.Replace("'", "''") + "%'");
+                        DataRow[] drs = dt.Select("name LIKE '%" + RejectBranch.EscapeLikeValue(strVal) + "%'");
                         if (drs != null && drs.Length > 0)
                         {
-                            ddlSearchBranch.SelectedIndex = ddlSearchBranch.FindString(drs[0]["name"].ToString());
+                            ddlSearchBranch.SelectedIndex = ddlSearchBranch.FindStringExact(drs[0]["name"].ToString());
                         }
                     }
                 }
@@ -207,10 +207,10 @@ namespace PelneTra
                 }
                 else
                 {
-                    DataRow[] drs = dt.Select("name LIKE '%" + strVal.Replace("'", "''") + "%'");
+                    DataRow[] drs = dt.Select("name LIKE '%" + RejectBranch.EscapeLikeValue(strVal) + "%'");
                     if (drs != null && drs.Length > 0)
                     {
-                        ddlSearchCorp.SelectedIndex = ddlSearchCorp.FindString(drs[0]["name"].ToString());
+                        ddlSearchCorp.SelectedIndex = ddlSearchCorp.FindStringExact(drs[0]["name"].ToString());
                     }
                 }
             }

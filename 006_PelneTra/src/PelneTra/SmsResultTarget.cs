@@ -298,9 +298,13 @@ namespace PelneTra
             }
             else if (thread_mode == "delete")
             {
-                // Shows the delete result if the last batch returned one. It then clears the
-                // selection copy and reloads the list.
-                if (this.mResult != "")
+                // Shows the delete result if the last batch returned one, or the error of a call
+                // that failed. It then clears the selection copy and reloads the list.
+                if (e.Error != null)
+                {
+                    MessageBox.Show(e.Error.Message, "고객삭제");
+                }
+                else if (this.mResult != "")
                 {
                     MessageBox.Show(mResult, "고객삭제");
                 }
@@ -553,6 +557,8 @@ namespace PelneTra
             if (e.Button == MouseButtons.Right && e.ColumnIndex >= 0)
             {
                 ContextMenuStrip cms = new ContextMenuStrip();
+                // Once it has closed and its click has run, the menu is disposed.
+                cms.Closed += delegate { this.BeginInvoke(new MethodInvoker(cms.Dispose)); };
 
                 ToolStripMenuItem setgroup = new ToolStripMenuItem();
                 ToolStripMenuItem senddeny = new ToolStripMenuItem();
@@ -734,6 +740,9 @@ namespace PelneTra
         /// </summary>
         public void SelectCustReload()
         {
+            // The worker adds to a copy, which the completion binds; the grid's own table is
+            // left to the UI thread.
+            mDataTable = mDataTable.Copy();
             dataList.Refresh();
             this.btnMode(false, Cursors.WaitCursor, Cursors.WaitCursor);
 

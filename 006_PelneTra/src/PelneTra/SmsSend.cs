@@ -1065,6 +1065,11 @@ namespace PelneTra
 
         public void SelectCustList(string pSearchDate, string pStartDate, string pEndDate, string pSearchPart, string pStartPart, string pEndPart, string pSearchType, string pSearchVal, string pSearchHead, string pSearchBranch, string pSearchCorp, string pSearchGroup, string pSearchFilter, string pSearchFilter1, string pSearchFilter1Cnt, string pSearchFilter2, string pSearchFilter2Cnt, string pUseDay)
         {
+            // While a search, file load or send runs, its fields, list and mode are left alone.
+            if (this.bw_search_cust.IsBusy)
+            {
+                return;
+            }
             this.mSearchDate = pSearchDate;
             this.mStartDate = "";
             this.mEndDate = "";
@@ -1292,6 +1297,7 @@ namespace PelneTra
                                     }
                                 }
                             }
+                            streamReader.Close();
                         }
                         else
                         {
@@ -1503,7 +1509,7 @@ namespace PelneTra
             this.openFileDialog.FilterIndex = 0;
             this.openFileDialog.Multiselect = true;
             DialogResult dialogResult = this.openFileDialog.ShowDialog();
-            if (dialogResult == DialogResult.OK)
+            if (dialogResult == DialogResult.OK && !this.bw_search_cust.IsBusy)
             {
                 this.mListFile.Clear();
                 int num = 0;
@@ -1540,7 +1546,8 @@ namespace PelneTra
         private void dataRcvNum_DragDrop(object sender, DragEventArgs e)
         {
             string text = "";
-            if (!e.Data.GetDataPresent(DataFormats.FileDrop))
+            // A drop while the worker runs is refused: its list and mode are in use.
+            if (!e.Data.GetDataPresent(DataFormats.FileDrop) || this.bw_search_cust.IsBusy)
             {
                 return;
             }
@@ -2272,7 +2279,12 @@ namespace PelneTra
                     // that path is uploaded in SendNow.
                     this.mSendAttach = this.openFileDialog_attach.FileNames[num];
                     FileInfo fileInfo = new FileInfo(this.mSendAttach);
-                    fileInfo.Extension.ToLower();
+                    // Only jpg files are taken; a file of another type refuses the pick below.
+                    if (fileInfo.Extension.ToLower() != ".jpg")
+                    {
+                        this.mListFile_attach.Clear();
+                        break;
+                    }
                     text = fileInfo.Name;
                     // The limit is 307200 bytes, which is 300 × 1024 and matches the 300K message.
                     // An oversize file clears the whole attachment, and the remaining chosen files
@@ -2288,9 +2300,12 @@ namespace PelneTra
                     this.mListFile_attach.Add(this.mSendAttach);
                     num++;
                 }
-                if (this.mListFile.Count < 0)
+                if (this.mListFile_attach.Count == 0)
                 {
                     MessageBox.Show("등록가능한 파일형식이 아닙니다.\njpg을 등록해주십시오", "사진첨부");
+                    this.mSendAttach = "";
+                    this.lblAttach.Text = "";
+                    this.SetSmsInfo();
                     return;
                 }
                 this.lblAttach.Text = text;
