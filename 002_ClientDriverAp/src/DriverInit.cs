@@ -44,6 +44,8 @@ namespace Client.Driver.Ap
         private string mId = "";
         private string mPw = "";
         private string mLoginData = "";
+        // The login thread of the last hand-over, while it runs.
+        private Thread mLoginThread;
         private string mProgramName = "DorrivelI";
 
         public DriverInit()
@@ -151,18 +153,19 @@ namespace Client.Driver.Ap
                         COPYDATASTRUCT cds = new COPYDATASTRUCT();
                         // The data behind lParam is valid only while this message is handled, so
                         // it is copied out here. Bytes above 0x7F decode to '?', and any NUL byte
-                        // sent stays in the string. Each message with data starts its own login
-                        // thread, and an empty payload is ignored.
+                        // sent stays in the string. A message with data starts a login thread, and
+                        // an empty payload is ignored.
                         cds = (COPYDATASTRUCT)Marshal.PtrToStructure(m.LParam, typeof(COPYDATASTRUCT));						
 												       
-                        if (cds.cbData > 0)
+                        // A hand-over that comes while the last one's login still runs is ignored.
+                        if (cds.cbData > 0 && (mLoginThread == null || !mLoginThread.IsAlive))
                         {
                             var array = new byte[cds.cbData];
                             Marshal.Copy(cds.lpData, array, 0, cds.cbData);
                             Encoding a = Encoding.ASCII;
                             mLoginData = new string(a.GetChars(array));
-                            Thread mThread = new Thread(new ThreadStart(LoginThread));
-                            mThread.Start();
+                            mLoginThread = new Thread(new ThreadStart(LoginThread));
+                            mLoginThread.Start();
                             ingBar.TimerStart();
                            
                         }

@@ -163,7 +163,10 @@ namespace MelbeMex
                 if (!mReTry)
                 {
                     mReTry = true;
+                    // CheckLogin with no credentials shows its own login dialog; this form is never
+                    // shown, so it is released at once.
                     LoginForm frm = new LoginForm();
+                    frm.Dispose();
                     Login("", "", false);
                 }
                 else

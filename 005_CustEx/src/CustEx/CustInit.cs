@@ -79,6 +79,8 @@ namespace CustEx
         private string mId = "";
         private string mPw = "";
         private string mLoginData = "";
+        // The login thread of the last hand-over, while it runs.
+        private Thread mLoginThread;
         private string mProgramName = "DorrivelI";
         public Commons.UserInfo mUserInfo;
         public CustMain mCustMain;
@@ -165,14 +167,15 @@ namespace CustEx
                         COPYDATASTRUCT cds = new COPYDATASTRUCT();
                         cds = (COPYDATASTRUCT)Marshal.PtrToStructure(m.LParam, typeof(COPYDATASTRUCT));
 
-                        if (cds.cbData > 0)
+                        // A hand-over that comes while the last one's login still runs is ignored.
+                        if (cds.cbData > 0 && (mLoginThread == null || !mLoginThread.IsAlive))
                         {
                             var array = new byte[cds.cbData];
                             Marshal.Copy(cds.lpData, array, 0, cds.cbData);
                             Encoding a = Encoding.ASCII;
                             mLoginData = new string(a.GetChars(array));
-                            Thread mThread = new Thread(new ThreadStart(LoginThread));
-                            mThread.Start();
+                            mLoginThread = new Thread(new ThreadStart(LoginThread));
+                            mLoginThread.Start();
                             ingBar.TimerStart();
                         }
                     }
