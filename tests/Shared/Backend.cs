@@ -28,9 +28,11 @@ namespace Tests
 
         public Backend() : this(null) { }
 
-        // A back end whose branch table holds the seed's branches and then the given ones (id, name, head id).
+        // A back end whose branch table holds the seed's branches and then the given ones (id, name, head id). Its
+        // Dispose points Client.MngComn back at the back end it replaced.
         public static Backend WithBranches(params string[][] branches)
         {
+            string previous = Client.MngComn.MngComn.mServerAddress;
             DataSet seed = new DataSet();
             seed.ReadXml(Path.Combine(Root, "stubs", "backend", "seed", "comn.xml"));
             DataTable t = seed.Tables["cmm_branch"].Copy();
@@ -38,8 +40,12 @@ namespace Tests
             foreach (string[] b in branches) t.Rows.Add(b[0], b[1], b[2], "02", "0201");
             DataSet data = new DataSet("Backend");
             data.Tables.Add(t);
-            return new Backend(data);
+            Backend backend = new Backend(data);
+            backend.restore = previous;
+            return backend;
         }
+
+        string restore;
 
         Backend(DataSet data)
         {
@@ -65,6 +71,7 @@ namespace Tests
         public void Dispose()
         {
             try { process.Kill(); } catch (InvalidOperationException) { }
+            if (restore != null) Client.MngComn.MngComn.mServerAddress = restore;
             File.Delete(dataFile);
         }
     }

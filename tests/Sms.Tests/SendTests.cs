@@ -177,31 +177,25 @@ namespace Sms.Tests
         [Fact]
         public void TemplateListOpensOnTheUsersOwnBranch()
         {
-            using (global::Tests.Backend own = global::Tests.Backend.WithBranches(new[] { "B005", "강남", "H001" }))
-            {
-                try
+            using (global::Tests.Backend.WithBranches(new[] { "B005", "강남", "H001" }))
+                Ui.Run(() =>
                 {
-                    Ui.Run(() =>
+                    using (Form host = new Form())
                     {
-                        using (Form host = new Form())
-                        {
-                            SmsSend send = new SmsSend();
-                            host.Controls.Add(send);
-                            host.Show();
-                            // A user of the branch 강남.
-                            CommonUtil.UserInfo user = CommonUtil.CheckLogin("admin", "1234", false);
-                            user.mBranchID = "B005";
-                            send.SaveUserInfo(user, null);
-                            Screen.Idle(send);
-                            Ui.Click(Ui.Field<Button>(send, "btnFormat"));
-                            MessageCtrlList list = Ui.Open<MessageCtrlList>();
-                            Assert.Equal("B005", Ui.Field<ComboBox>(list, "ddlSearchBranch").SelectedValue);
-                            list.Close();
-                        }
-                    });
-                }
-                finally { global::Client.MngComn.MngComn.mServerAddress = backend.Url; }
-            }
+                        SmsSend send = new SmsSend();
+                        host.Controls.Add(send);
+                        host.Show();
+                        // A user of the branch 강남.
+                        CommonUtil.UserInfo user = CommonUtil.CheckLogin("admin", "1234", false);
+                        user.mBranchID = "B005";
+                        send.SaveUserInfo(user, null);
+                        Screen.Idle(send);
+                        Ui.Click(Ui.Field<Button>(send, "btnFormat"));
+                        MessageCtrlList list = Ui.Open<MessageCtrlList>();
+                        Assert.Equal("B005", Ui.Field<ComboBox>(list, "ddlSearchBranch").SelectedValue);
+                        list.Close();
+                    }
+                });
         }
 
         [Fact]

@@ -10,9 +10,7 @@ namespace SmsResults.Tests
     // 수신거부: the screen the program shows under its menu, searched from each of its two panels.
     public class RejectTests : IClassFixture<global::Tests.Backend>
     {
-        readonly global::Tests.Backend backend;
-
-        public RejectTests(global::Tests.Backend backend) { this.backend = backend; }
+        public RejectTests(global::Tests.Backend backend) { }
 
         static SmsReject Open(Form host)
         {
@@ -36,25 +34,19 @@ namespace SmsResults.Tests
         [Fact]
         public void SharedBranchIsPreselectedByItsOwnName()
         {
-            using (global::Tests.Backend own = global::Tests.Backend.WithBranches(new[] { "B005", "강남", "H001" }))
-            {
-                try
+            using (global::Tests.Backend.WithBranches(new[] { "B005", "강남", "H001" }))
+                Ui.Run(() =>
                 {
-                    Ui.Run(() =>
+                    using (Form host = new Form())
                     {
-                        using (Form host = new Form())
-                        {
-                            SmsReject reject = new SmsReject();
-                            host.Controls.Add(reject);
-                            host.Show();
-                            reject.SaveUserInfo(CommonUtil.CheckLogin("admin", "1234", false), new CommonUtil.ShareInfo { mHeadID = "H001", mBranchID = "B005" });
-                            foreach (string panel in new[] { "rejectCust", "rejectBranch" })
-                                Assert.Equal("B005", Ui.Field<ComboBox>(Ui.Field<Control>(reject, panel), "ddlSearchBranch").SelectedValue);
-                        }
-                    });
-                }
-                finally { global::Client.MngComn.MngComn.mServerAddress = backend.Url; }
-            }
+                        SmsReject reject = new SmsReject();
+                        host.Controls.Add(reject);
+                        host.Show();
+                        reject.SaveUserInfo(CommonUtil.CheckLogin("admin", "1234", false), new CommonUtil.ShareInfo { mHeadID = "H001", mBranchID = "B005" });
+                        foreach (string panel in new[] { "rejectCust", "rejectBranch" })
+                            Assert.Equal("B005", Ui.Field<ComboBox>(Ui.Field<Control>(reject, panel), "ddlSearchBranch").SelectedValue);
+                    }
+                });
         }
 
         [Fact]
