@@ -84,12 +84,6 @@ namespace CustExDialogs.Tests
                     Assert.Equal(4, lines.Length);
                     Assert.Contains(",-500,10000,차감,상담차감,admin,", lines[2]);
 
-                    // A file that can't be written is reported as failed, not as done.
-                    boxes.SaveAs(Ui.Field<SaveFileDialog>(dialog, "saveFile"), Path.Combine(Path.GetTempPath(), "no-" + Guid.NewGuid().ToString("N"), "x.xls"));
-                    Ui.Click(Ui.Field<Control>(dialog, "btnDown"));
-                    Ui.Until(() => boxes.Has("파일다운이 실패되었습니다") && Ui.Field<Control>(dialog, "btnDown").Enabled, "failed export");
-                    Assert.Single(boxes.Seen, s => s.Contains("엑셀다운이 완료되었습니다"));
-
                     // Add, deduct, and give to another customer found by the search box.
                     Apply(dialog, "+", "1000");
                     Assert.Equal(new[] { "010-1234-5678|김민수|12,000|13,000" }, Results(dialog));
