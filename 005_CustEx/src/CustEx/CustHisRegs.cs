@@ -315,12 +315,13 @@ namespace CustEx
                                     // affect matching. A rejected row is not added to
                                     // the set, so a later identical row is judged again on its
                                     // own.
-                                    if (!mSetCust.ContainsKey(pids + "|" + item["지사ID"].ToString() + "|" + item["고객명"].ToString() + "|" + item["기사명"].ToString() + "|" + item["출발지"].ToString() + "|" + item["도착지"].ToString() + "|" + item["운행상태"].ToString() + "|" + item["요금"].ToString() + "|" + item["접수시간"].ToString()) && pids != null && pids != "" && checkvalid == "")
+                                    string key = pids + "|" + item["지사ID"].ToString() + "|" + item["고객명"].ToString() + "|" + item["기사명"].ToString() + "|" + item["출발지"].ToString() + "|" + item["도착지"].ToString() + "|" + item["운행상태"].ToString() + "|" + item["요금"].ToString() + "|" + item["접수시간"].ToString();
+                                    if (!mSetCust.ContainsKey(key) && pids != null && pids != "" && checkvalid == "")
                                     {
                                         // This counts accepted rows across every selected file in
                                         // one run, and it is reset only when a new run starts.
                                         mSetCount++;
-                                        mSetCust.Add(pids + "|" + item["지사ID"].ToString() + "|" + item["고객명"].ToString() + "|" + item["기사명"].ToString() + "|" + item["출발지"].ToString() + "|" + item["도착지"].ToString() + "|" + item["운행상태"].ToString() + "|" + item["요금"].ToString() + "|" + item["접수시간"].ToString(), 1);
+                                        mSetCust.Add(key, 1);
                                         DataRow dr1 = mDataTable.NewRow();
                                         dr1["지사ID"] = item["지사ID"].ToString();
                                         dr1["고객명"] = item["고객명"].ToString();
@@ -340,7 +341,7 @@ namespace CustEx
                                     {
                                         // For a duplicate, the duplicate reason is appended to
                                         // whatever the validity check returned.
-                                        if (mSetCust.ContainsKey(pids + "|" + item["지사ID"].ToString() + "|" + item["고객명"].ToString() + "|" + item["기사명"].ToString() + "|" + item["출발지"].ToString() + "|" + item["도착지"].ToString() + "|" + item["운행상태"].ToString() + "|" + item["요금"].ToString() + "|" + item["접수시간"].ToString())) checkvalid += ",데이터중복";
+                                        if (mSetCust.ContainsKey(key)) checkvalid += ",데이터중복";
                                         DataRow dr1 = mFailTable.NewRow();
                                         dr1["지사ID"] = item["지사ID"].ToString();
                                         dr1["고객명"] = item["고객명"].ToString();
@@ -402,7 +403,10 @@ namespace CustEx
                             // example "A1^Kim^0101234^Lee^X^Y^done^12000^time|".
                             // Fields are taken by position, so the column order from
                             // GetColumn("his") must match this order.
-                            sB.AppendFormat("{0}|", mDataTable.Rows[i][0].ToString().Replace("|", "").Replace("^", "") + '^' + mDataTable.Rows[i][1].ToString().Replace("|", "").Replace("^", "") + '^' + mDataTable.Rows[i][2].ToString().Replace("|", "").Replace("^", "") + '^' + mDataTable.Rows[i][3].ToString().Replace("|", "").Replace("^", "") + '^' + mDataTable.Rows[i][4].ToString().Replace("|", "").Replace("^", "") + '^' + mDataTable.Rows[i][5].ToString().Replace("|", "").Replace("^", "") + '^' + mDataTable.Rows[i][6].ToString().Replace("|", "").Replace("^", "") + '^' + mDataTable.Rows[i][7].ToString().Replace("|", "").Replace("^", "") + '^' + mDataTable.Rows[i][8].ToString().Replace("|", "").Replace("^", ""));
+                            string[] fields = new string[9];
+                            for (int c = 0; c < 9; c++)
+                                fields[c] = mDataTable.Rows[i][c].ToString().Replace("|", "").Replace("^", "");
+                            sB.AppendFormat("{0}|", string.Join("^", fields));
                             chkcount++;
                             
                             //신규 일괄등록

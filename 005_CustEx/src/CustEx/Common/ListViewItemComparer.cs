@@ -126,13 +126,13 @@ namespace CustEx.Common
                 // non-numeric text in a numeric column makes Convert.ToInt64 throw
                 // FormatException. Equal numbers compare as equal, so that a sort of repeated values
                 // stays consistent.
-                if (Convert.ToInt64(((ListViewItem)x).SubItems[col].Text.Replace(",", "")) ==
-                    Convert.ToInt64(((ListViewItem)y).SubItems[col].Text.Replace(",", "")))
+                long nx = Convert.ToInt64(((ListViewItem)x).SubItems[col].Text.Replace(",", ""));
+                long ny = Convert.ToInt64(((ListViewItem)y).SubItems[col].Text.Replace(",", ""));
+                if (nx == ny)
                 {
                     return 0;
                 }
-                if (Convert.ToInt64(((ListViewItem)x).SubItems[col].Text.Replace(",","")) >
-                    Convert.ToInt64(((ListViewItem)y).SubItems[col].Text.Replace(",", "")))
+                if (nx > ny)
                 {
                     return chk;
                 }
